@@ -454,6 +454,9 @@ public partial class GameManager : MonoBehaviour
             //r3で使うスタートで開いている窓の物の初期化
             windows_int = 0;
 
+            //充電器の電池の状態を保存
+            charger_int = PlayerPrefs.GetInt("charger_int");
+
             //r1に置いてある防犯ブザーの電池を取得したら、防犯ブザーの電池を開けるボタンを表示
             door_battery_int = PlayerPrefs.GetInt("door_battery_int");
 
@@ -476,9 +479,6 @@ public partial class GameManager : MonoBehaviour
             {
                 img_door_battery_open.SetActive(false);
             }
-
-            //充電器の電池の状態を保存
-            charger_int = PlayerPrefs.GetInt("charger_int");
 
             //ランプの点灯 OR 消灯を保存
             light_int = PlayerPrefs.GetInt("light_int");

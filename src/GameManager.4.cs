@@ -82,7 +82,7 @@ public partial class GameManager : MonoBehaviour {
                         // Using the watered scoop turns it back into the empty scoop, saves that,
                         // and clears the slot's selected arrow.
                         itemButtonPic[i].GetComponent<Image>().sprite = item_scop;
-                        PlayerPrefs.SetInt("itemButtonPic_" + i, 14);
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 13);
 						PlayerPrefs.Save();
 
                         itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;//最初の矢印をArrowStart矢印画像にする
@@ -162,8 +162,6 @@ public partial class GameManager : MonoBehaviour {
 					if(itemBtnSelected[i] == true)
 					{
 						itemButtonPic[i].GetComponent<Image>().sprite = item_scop;
-						// Unlike the stage 0 branch, this saves a different code for the same
-						// item_scop sprite.
 						PlayerPrefs.SetInt("itemButtonPic_" + i, 13);
 						PlayerPrefs.Save();
 

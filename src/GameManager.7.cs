@@ -212,9 +212,7 @@ public partial class GameManager : MonoBehaviour {
 		for (int i = 0; i < 5; i++) {
 			buttonSlider[i].SetActive(false);
 		}
-		// Only the first four slider states are reset here, while the sprites below show state 1
-		// for all five sliders. sliderColor[4] keeps its previous value.
-		for (int i = 0; i < 4; i++) {
+		for (int i = 0; i < 5; i++) {
 			sliderColor[i] = 1;
 		}
 		// Odd sprite indices (1,3,5,7,9) are each slider's state-1 image, and even indices are
