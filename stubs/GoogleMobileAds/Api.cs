@@ -70,6 +70,5 @@ namespace GoogleMobileAds.Api
 
 	public class AdFailedToLoadEventArgs : EventArgs
 	{
-		public string Message;
 	}
 }

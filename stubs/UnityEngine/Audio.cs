@@ -46,7 +46,6 @@ namespace UnityEngine
 	{
 		private readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
 		private AnimatorStateInfo state;
-		public float normalizedTime;
 
 		public void SetBool(string name, bool value)
 		{
@@ -61,7 +60,6 @@ namespace UnityEngine
 		public void Play(int stateNameHash, int layer, float normalizedTime)
 		{
 			state.nameHash = stateNameHash;
-			this.normalizedTime = normalizedTime;
 		}
 	}
 }

@@ -29,11 +29,6 @@ namespace UnityEngine
 		/// <summary>Builds the named scene; the player sets it.</summary>
 		public static Action<string> sceneBuilder;
 
-		public static float time
-		{
-			get { return (float)now; }
-		}
-
 		/// <summary>An Invoke, coroutine, tween or scene load is waiting.</summary>
 		public static bool Pending
 		{

@@ -22,11 +22,6 @@ namespace UnityEngine
 			components.Add(transform);
 		}
 
-		public bool activeSelf
-		{
-			get { return active; }
-		}
-
 		public bool activeInHierarchy
 		{
 			get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }

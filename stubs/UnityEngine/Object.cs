@@ -69,10 +69,5 @@ namespace UnityEngine
 		{
 			return base.GetHashCode();
 		}
-
-		public override string ToString()
-		{
-			return name;
-		}
 	}
 }

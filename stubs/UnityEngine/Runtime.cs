@@ -9,11 +9,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public const float deltaTime = 1f / 60f;
-
-		public static float time
-		{
-			get { return Engine.time; }
-		}
 	}
 
 	public class WaitForSeconds
