@@ -477,11 +477,11 @@ public partial class GameManager : MonoBehaviour {
                 }
             }else if(charger_int==1){
                 if(ItemEnlargement.GetComponent<Image>().sprite == item_charger_2){
-                    // Slots holding item_charger_2 go back to item_charger. Only the sprite
-                    // changes here; the saved slot code 6 is left as it was.
+                    // Slots holding item_charger_2 go back to item_charger, saved as code 5.
                     for(int j=0;j<10;j++){//１度押されたってことを認識して読み込む画像を変える
                         if(itemButtonPic[j].GetComponent<Image>().sprite == item_charger_2){
                            itemButtonPic[j].GetComponent<Image>().sprite = item_charger;
+                           PlayerPrefs.SetInt("itemButtonPic_"+j,5);
                         }
                     }
 
