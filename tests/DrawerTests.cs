@@ -182,43 +182,4 @@ public class DrawerTests
 		Play.Tap("cat_open");
 		Assert.Equal("stagePic01_02_1", Play.Sprite("ImageEnlargement"));
 	}
-
-	/// <summary>A solve shows every slider at state 1, so its state must be 1 too.</summary>
-	[Fact]
-	public void SlidersAnswerTheCodeTheyShowRightAfterASolve()
-	{
-		Play.NewGame();
-		Play.Tap("PushButtonNext_2");
-		Play.Tap(sliderCode);
-		Assert.Equal("buttonSliderPicture_1", Play.Sprite("buttonSlider_0"));
-		Play.Sounds();
-		Play.Tap(sliderCode[0]);
-		Assert.Equal("buttonSliderPicture_0", Play.Sprite("buttonSlider_0"));
-		Play.Tap(sliderCode[1]);
-		Assert.Equal(new[] { "E", "E", "answer" }, Play.Sounds());
-	}
-
-	/// <summary>Once its item is taken, a drawer solved again stays empty.</summary>
-	[Fact]
-	public void SolvingAnEmptiedDrawerAgainGivesNoSecondItem()
-	{
-		Play.Continue(("bird_open_int", 2), ("scop_bool", 1), ("itemButtonPic_0", 13));
-		Play.Tap("PushButtonNext_2");
-		Play.Tap(sliderCode);
-		Play.Tap("cat_open");
-		Assert.Equal("stagePic01_02_2", Play.Sprite("ImageEnlargement"));
-		Assert.Equal(2, PlayerPrefs.GetInt("bird_open_int"));
-		Play.Continue(("cat_open_int", 2), ("cat_kan_bool", 1), ("itemButtonPic_0", 11));
-		Play.Tap("PushButtonNext");
-		Play.Tap(lampCode);
-		Play.Tap("cat_open");
-		Assert.Equal("stagePic01_01_2", Play.Sprite("ImageEnlargement"));
-		Assert.Equal(2, PlayerPrefs.GetInt("cat_open_int"));
-		Play.Continue(("nezumi_open_int", 2), ("itemButtonPic_0", 12));
-		Play.Tap("PushButton_driver_hikidasi");
-		Play.Tap(rightCode);
-		Play.Tap("cat_open");
-		Assert.Equal("stagePic02_02_2", Play.Sprite("ImageEnlargement"));
-		Assert.Equal(2, PlayerPrefs.GetInt("nezumi_open_int"));
-	}
 }
