@@ -24,9 +24,8 @@ public class DrawerTests
 	private static void TakeInto0(string item, int code)
 	{
 		Play.Tap("cat_kan_get");
-		Assert.Equal(item, Play.Sprite("itemButtonPic_0"));
+		Assert.Equal((item, code), Play.Slot(0));
 		Assert.Equal(item, Play.Sprite("ItemEnlargement"));
-		Assert.Equal(code, PlayerPrefs.GetInt("itemButtonPic_0"));
 	}
 
 	[Fact]
@@ -126,8 +125,7 @@ public class DrawerTests
 		Play.Tap("PushButton_Nezumi_Hikidasi", "cat_open");
 		Assert.Equal("stagePic02_01_1", Play.Sprite("ImageEnlargement"));
 		Play.Tap("get_driver");
-		Assert.Equal("item_driver", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(7, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_driver", 7), Play.Slot(0));
 		Assert.Equal(1, PlayerPrefs.GetInt("driver_open_int"));
 		Assert.True(Play.Shown("get_totte_btn_2"));
 		Play.Tap("PushItemBackButton", "PushItemButton_1");
@@ -135,8 +133,7 @@ public class DrawerTests
 		Play.Sounds();
 		Play.Tap("get_totte_btn");
 		Assert.Equal(new[] { "neji", "C" }, Play.Sounds());
-		Assert.Equal("item_totte", Play.Sprite("itemButtonPic_1"));
-		Assert.Equal(16, PlayerPrefs.GetInt("itemButtonPic_1"));
+		Assert.Equal(("item_totte", 16), Play.Slot(1));
 		Assert.Equal(2, PlayerPrefs.GetInt("driver_open_int"));
 		Assert.Equal("item_driver", Play.Sprite("itemButtonPic_0"));
 		Assert.True(Play.Shown("image_totte_non"));

@@ -13,8 +13,7 @@ public class GardenTests
 		Play.Continue(("itemButtonPic_0", 13), ("itemButtonPic_1", 15));
 
 		Play.Tap("PushButton_Nappa", "PushButton_Nappa_get", "PushItemBackButton");
-		Assert.Equal("item_nappa", Play.Sprite("itemButtonPic_2"));
-		Assert.Equal(10, PlayerPrefs.GetInt("itemButtonPic_2"));
+		Assert.Equal(("item_nappa", 10), Play.Slot(2));
 		Assert.False(Play.Shown("image_nappa"));
 
 		Play.Sounds();
@@ -24,27 +23,23 @@ public class GardenTests
 		Assert.Contains("shovel", Play.Sounds());
 
 		Play.Tap("PushButton_Nappa_get", "PushItemBackButton");
-		Assert.Equal("keyPicture", Play.Sprite("itemButtonPic_3"));
-		Assert.Equal(17, PlayerPrefs.GetInt("itemButtonPic_3"));
+		Assert.Equal(("keyPicture", 17), Play.Slot(3));
 		Assert.Equal(2, PlayerPrefs.GetInt("uekibachi_int"));
 
 		Play.Tap("PushItemButton_2", "PushButton_Nappa_get");
-		Assert.Equal("btnEmptyPicture", Play.Sprite("itemButtonPic_1"));
-		Assert.Equal(0, PlayerPrefs.GetInt("itemButtonPic_1"));
+		Assert.Equal(("btnEmptyPicture", 0), Play.Slot(1));
 		Assert.Equal(3, PlayerPrefs.GetInt("uekibachi_int"));
 		Assert.Equal("room_03_up_03_1", Play.Sprite("ImageEnlargement"));
 
 		// Four clock taps bring the rain; the selected scoop at the rainy window fills with water.
 		Play.Tap("PushButtonBack", "PushButton_clock", "PushButton_clock", "PushButton_clock", "PushButton_clock");
 		Play.Tap("PushItemButton_1", "PushButton_window_crash", "PushItemBackButton", "PushButtonBack");
-		Assert.Equal("item_scop_2", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(14, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_scop_2", 14), Play.Slot(0));
 
 		// Watering the stem uses the scoop up.
 		Play.Sounds();
 		Play.Tap("PushButton_Nappa", "PushItemButton_1", "PushButton_Nappa_get");
-		Assert.Equal("btnEmptyPicture", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(0, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("btnEmptyPicture", 0), Play.Slot(0));
 		Assert.Equal(4, PlayerPrefs.GetInt("uekibachi_int"));
 		Assert.Contains("water", Play.Sounds());
 
@@ -72,16 +67,14 @@ public class GardenTests
 
 		Play.Sounds();
 		Play.Tap("PushItemButton_1", "torikago_key_battery");
-		Assert.Equal("btnEmptyPicture", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(0, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("btnEmptyPicture", 0), Play.Slot(0));
 		Assert.True(Play.Shown("torikago_open_image"));
 		Assert.Equal("room_01_up_03", Play.Sprite("ImageEnlargement"));
 		Assert.Equal(1, PlayerPrefs.GetInt("r1_int "));
 		Assert.Equal(new[] { "key_1", "habataki" }, Play.Sounds());
 
 		Play.Tap("torikago_key_battery");
-		Assert.Equal("item_battery", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(1, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_battery", 1), Play.Slot(0));
 		Assert.Equal("room_01_up_04", Play.Sprite("ImageEnlargement"));
 		Assert.Equal(2, PlayerPrefs.GetInt("r1_int "));
 	}
@@ -108,8 +101,7 @@ public class GardenTests
 		Assert.Contains("answer", Play.Sounds());
 
 		Play.Tap("tomarigi_sita_Get");
-		Assert.Equal("item_charger", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(5, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_charger", 5), Play.Slot(0));
 		Assert.Equal("tomarigi_sita_kara", Play.Sprite("Image_tomarigi_sita"));
 		Assert.Equal(2, PlayerPrefs.GetInt("tomarigi_int"));
 	}
@@ -133,8 +125,7 @@ public class GardenTests
 		Assert.Equal(0, PlayerPrefs.GetInt("tv_outlet_int"));
 
 		Play.Tap("PushItemButton_1", "cat_open");
-		Assert.Equal("item_battery", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(1, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_battery", 1), Play.Slot(0));
 		Assert.Equal(3, PlayerPrefs.GetInt("charger_int"));
 		Assert.Equal(0, PlayerPrefs.GetInt("tv_outlet_int"));
 		Assert.Equal("stagePic02_03_1", Play.Sprite("ImageEnlargement"));
@@ -165,8 +156,7 @@ public class GardenTests
 		Play.Continue(("itemButtonPic_0", 13));
 		Play.Tap("PushButton_clock", "PushButton_clock", "PushButton_clock", "PushButton_clock", "PushButton_window_crash");
 		Assert.Equal("windows_cloud", Play.Sprite("ImageEnlargement"));
-		Assert.Equal("item_scop", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(13, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_scop", 13), Play.Slot(0));
 
 		// The red bird at an empty perch.
 		Play.Continue(("itemButtonPic_0", 3));
@@ -182,8 +172,7 @@ public class GardenTests
 	{
 		Play.Continue(("nappa_bool", 1), ("itemButtonPic_0", 14));
 		Play.Tap("PushButton_Nappa", "PushItemButton_1", "PushButton_Nappa_get");
-		Assert.Equal("item_scop", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(13, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_scop", 13), Play.Slot(0));
 
 		Player.Start();
 		Play.Tap("PushGameContinueButton");

@@ -68,6 +68,12 @@ public static class Play
 		return sprite == null ? null : sprite.name;
 	}
 
+	/// <summary>An item slot as the screen shows it and as the save holds it.</summary>
+	public static (string sprite, int code) Slot(int i)
+	{
+		return (Sprite("itemButtonPic_" + i), PlayerPrefs.GetInt("itemButtonPic_" + i));
+	}
+
 	public static string Text(string name)
 	{
 		return Object(name).GetComponent<Text>().text;

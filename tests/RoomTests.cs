@@ -58,8 +58,7 @@ public class RoomTests
 	{
 		Play.Continue(("itemButtonPic_0", 1), ("itemButtonPic_2", 12));
 		Play.Tap("PushButton_Nezumi_Hikidasi", "cat_open", "get_driver");
-		Assert.Equal("item_driver", Play.Sprite("itemButtonPic_1"));
-		Assert.Equal(7, PlayerPrefs.GetInt("itemButtonPic_1"));
+		Assert.Equal(("item_driver", 7), Play.Slot(1));
 		Assert.Equal("item_driver", Play.Sprite("ItemEnlargement"));
 		Assert.Equal(187f, ItemY());
 
@@ -87,32 +86,27 @@ public class RoomTests
 		Play.Continue(("itemButtonPic_0", 1), ("itemButtonPic_1", 12), ("itemButtonPic_2", 5), ("itemButtonPic_3", 8));
 
 		Play.Tap("PushItemButton_2", "PushItemButton_2", "PushItemButton_1", "item_gousei");
-		Assert.Equal("btnEmptyPicture", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(0, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("btnEmptyPicture", 0), Play.Slot(0));
 		Assert.Equal(1, PlayerPrefs.GetInt("nezumi_int"));
 		Play.Tap("item_gousei", "item_gousei");
-		Assert.Equal("item_battery", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(1, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_battery", 1), Play.Slot(0));
 		Assert.Equal(0, PlayerPrefs.GetInt("nezumi_int"));
 
 		Play.Tap("PushItemBackButton", "PushItemButton_3", "PushItemButton_3", "PushItemButton_1", "item_gousei");
 		Assert.Equal("btnEmptyPicture", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal("item_charger_2", Play.Sprite("itemButtonPic_2"));
-		Assert.Equal(6, PlayerPrefs.GetInt("itemButtonPic_2"));
+		Assert.Equal(("item_charger_2", 6), Play.Slot(2));
 		Assert.Equal(1, PlayerPrefs.GetInt("charger_int"));
 		Play.Tap("item_gousei");
-		Assert.Equal("item_battery", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal("item_charger", Play.Sprite("itemButtonPic_2"));
+		Assert.Equal(("item_battery", 1), Play.Slot(0));
+		Assert.Equal(("item_charger", 5), Play.Slot(2));
 		Assert.Equal(0, PlayerPrefs.GetInt("charger_int"));
-		Assert.Equal(5, PlayerPrefs.GetInt("itemButtonPic_2"));
 
 		Play.Tap("PushItemBackButton", "PushItemButton_4", "PushItemButton_4", "PushItemButton_1", "item_gousei");
 		Assert.Equal("btnEmptyPicture", Play.Sprite("itemButtonPic_0"));
 		Assert.Equal(1, PlayerPrefs.GetInt("light_int"));
 		Assert.Equal("item_light", Play.Sprite("ItemEnlargement"));
 		Play.Tap("item_gousei");
-		Assert.Equal("item_battery", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(1, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_battery", 1), Play.Slot(0));
 		Assert.Equal(0, PlayerPrefs.GetInt("light_int"));
 	}
 

@@ -22,8 +22,7 @@ public class ShutterTests
 
 		// The mouse the cat left is taken back.
 		Play.Tap("Push_sute_Mouse", "PushItemBackButton");
-		Assert.Equal("item_nezumi", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(12, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_nezumi", 12), Play.Slot(0));
 		Assert.Equal(2, PlayerPrefs.GetInt("cat_int"));
 
 		// Behind the fed cat: the handle opens the panel and gives the light.
@@ -33,8 +32,7 @@ public class ShutterTests
 		Assert.Equal("room_04_c_p2", Play.Sprite("ImageEnlargement"));
 		Assert.Equal(0, PlayerPrefs.GetInt("itemButtonPic_1"));
 		Play.Tap("get_light");
-		Assert.Equal("item_light", Play.Sprite("itemButtonPic_1"));
-		Assert.Equal(8, PlayerPrefs.GetInt("itemButtonPic_1"));
+		Assert.Equal(("item_light", 8), Play.Slot(1));
 		Assert.Equal(2, PlayerPrefs.GetInt("r4_c_p_int"));
 
 		// The charged battery lights the floor panel; the first button turns off (1+2+2+4 - 1 = 8).
@@ -83,8 +81,7 @@ public class ShutterTests
 		Play.Tap("cat_open");
 		Assert.Equal("room_04_up_tane_P_2", Play.Sprite("ImageEnlargement"));
 		Play.Tap("cat_open");
-		Assert.Equal("item_seed", Play.Sprite("itemButtonPic_1"));
-		Assert.Equal(15, PlayerPrefs.GetInt("itemButtonPic_1"));
+		Assert.Equal(("item_seed", 15), Play.Slot(1));
 
 		// The yellow bird on the scale and back.
 		Play.Tap("PushItemBackButton", "PushButtonBack", "keiryouki");
@@ -95,8 +92,7 @@ public class ShutterTests
 		Assert.Equal("btnEmptyPicture", Play.Sprite("itemButtonPic_0"));
 		Assert.Equal(1, PlayerPrefs.GetInt("keiryouki_int"));
 		Play.Tap("keiryouki_up");
-		Assert.Equal("item_bird_yellow", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(4, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_bird_yellow", 4), Play.Slot(0));
 		Assert.Equal(0, PlayerPrefs.GetInt("keiryouki_int"));
 		Assert.False(Play.Shown("Image_keiryo_bird"));
 	}
@@ -112,8 +108,7 @@ public class ShutterTests
 		Assert.Equal(1, PlayerPrefs.GetInt("r4_r_int"));
 		Assert.Equal(0, PlayerPrefs.GetInt("itemButtonPic_0"));
 		Play.Tap("cat_open");
-		Assert.Equal("item_bird_red", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(3, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_bird_red", 3), Play.Slot(0));
 		Assert.Equal("room_04_panel_nonbird", Play.Sprite("image_panel_bird"));
 		Assert.Equal(2, PlayerPrefs.GetInt("r4_r_int"));
 
@@ -211,8 +206,7 @@ public class ShutterTests
 		Play.Tap("PushButton_door", "PushItemButton_1", "door_battery", "PushButtonDoor_up02", "PushButtonDoor_sita02");
 		Assert.Equal("button_door_ue_1", Play.Sprite("btn_door_color_ue_1"));
 		Play.Tap("door_battery");
-		Assert.Equal("item_battery", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(1, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("item_battery", 1), Play.Slot(0));
 		Assert.Equal(0, PlayerPrefs.GetInt("door_battery_int"));
 		Assert.False(Play.Shown("img_door_battery_open"));
 		Assert.Equal("r1_door_btn_01", Play.Sprite("btn_door_color_ue_1"));

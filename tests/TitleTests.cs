@@ -50,8 +50,7 @@ public class TitleTests
 
 		Play.Tap("PushGameStartButton", "reStart_yes");
 		Assert.Equal("GameScene", Player.scene);
-		Assert.Equal("btnEmptyPicture", Play.Sprite("itemButtonPic_0"));
-		Assert.Equal(0, PlayerPrefs.GetInt("itemButtonPic_0"));
+		Assert.Equal(("btnEmptyPicture", 0), Play.Slot(0));
 	}
 
 	[Fact]
