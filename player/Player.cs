@@ -117,7 +117,7 @@ public static class Player
 		foreach (MonoBehaviour script in scripts)
 		{
 			MethodInfo method = script.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null);
-			if (script != null && method != null && method.DeclaringType.Namespace != "UnityEngine")
+			if (script != null && method != null && method.DeclaringType.Namespace == null)
 			{
 				try
 				{
