@@ -31,6 +31,27 @@ public static class Player
 		{ "clock_hari_anim", typeof(Animator) },
 	};
 
+	/// <summary>The objects that a scene holds hidden until a script shows them (array fields: every element): each
+	/// that the scripts show with SetActive(true), but the room's arrows, the pot's leaf and the third perch's bird.</summary>
+	private static readonly HashSet<string> hidden = new HashSet<string>
+	{
+		"Panel_restart",
+		"buttonBack", "ItemBackButton", "buttonMessage", "Hint_panel", "Hint_Text_panel",
+		"btn_torikago_key", "torikago_open_image", "door_image_battery", "door_bottun_battery",
+		"img_door_battery_open", "button_door_open", "btn_door_color_ue", "btn_door_color",
+		"anime_cat_eat", "mouse_suteru", "image_esa", "get_driver_btn", "get_totte_btn_1",
+		"get_totte_btn_2", "image_totte_non", "button_outlet", "pic_display", "pic_outlet",
+		"button_gaku_1", "button_gaku_2", "button_gaku_3", "button_gaku_4", "image_gaku",
+		"button_gaku_p", "button_oti_gaku", "ura_gard", "buttonRight_ura", "buttonSlider",
+		"buttonLamp", "button_cat_open", "button_cat_get", "button_nappa_get", "image_water_nappa",
+		"rain_anime", "btn_p_lever", "img_p_lever", "btn_p_dial", "img_p_dial", "open_ori",
+		"Button_tane", "Button_tane_P", "Button_keiryouki", "Button_keiryouki_up", "Image_keiryo_bird",
+		"Btn_r4_cp_battery", "Btn_under_cp", "r4_cp_Image", "image_panel_bird", "image_panel_under",
+		"image_mouse_move", "neji_open_1", "neji_open_2", "neji_open_3", "neji_open_4",
+		"tomarigi_bird_1", "tomarigi_bird_2", "tomarigi_bird_4", "Button_tomarigi",
+		"Image_tomarigi_sita", "Button_tomarigi_sita", "Button_light_get",
+	};
+
 	public static string scene;
 	public static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 
@@ -63,7 +84,7 @@ public static class Player
 				Array array = field.GetValue(script) as Array;
 				if (array == null)
 				{
-					object value = Make(field.Name, field.FieldType);
+					object value = Make(field.Name, field.FieldType, hidden.Contains(field.Name));
 					if (value != null)
 					{
 						field.SetValue(script, value);
@@ -71,7 +92,7 @@ public static class Player
 				}
 				for (int i = 0; array != null && i < array.Length; i++)
 				{
-					array.SetValue(Make(field.Name + "_" + i, field.FieldType.GetElementType()), i);
+					array.SetValue(Make(field.Name + "_" + i, field.FieldType.GetElementType(), hidden.Contains(field.Name)), i);
 				}
 			}
 			go.SetActive(true);
@@ -83,7 +104,7 @@ public static class Player
 		}
 	}
 
-	private static object Make(string name, Type type)
+	private static object Make(string name, Type type, bool hide = false)
 	{
 		if (type == typeof(Sprite))
 		{
@@ -99,6 +120,7 @@ public static class Player
 		}
 		GameObject go = new GameObject(name);
 		go.AddComponent<Image>();
+		go.SetActive(!hide);
 		Type component;
 		if (lookedUp.TryGetValue(name, out component) || type == typeof(Text))
 		{

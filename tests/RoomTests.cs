@@ -182,4 +182,14 @@ public class RoomTests
 		Assert.False(CloseUp());
 		Assert.True(Play.Shown("buttonLeft"));
 	}
+
+	[Fact]
+	public void ClosingAnItemEnlargedInTheRoomBringsTheArrowsBack()
+	{
+		Play.Continue(("itemButtonPic_0", 13));
+		Play.Tap("PushItemButton_1", "PushItemButton_1");
+		Assert.False(Play.Shown("buttonLeft") || Play.Shown("buttonRight"));
+		Play.Tap("PushItemBackButton");
+		Assert.True(Play.Shown("buttonLeft") && Play.Shown("buttonRight"));
+	}
 }
