@@ -141,14 +141,7 @@ public static class Player
 			MethodInfo method = script.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null);
 			if (script != null && method != null && method.DeclaringType.Namespace == null)
 			{
-				try
-				{
-					method.Invoke(script, null);
-				}
-				catch (TargetInvocationException e)
-				{
-					System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-				}
+				method.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
 				Settle();
 				return true;
 			}

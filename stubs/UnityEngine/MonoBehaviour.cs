@@ -42,14 +42,7 @@ namespace UnityEngine
 					if (method.Name == methodName && method.GetParameters().Length <= 1)
 					{
 						object[] args = method.GetParameters().Length == 1 ? new object[] { value } : null;
-						try
-						{
-							method.Invoke(this, args);
-						}
-						catch (TargetInvocationException e)
-						{
-							System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-						}
+						method.Invoke(this, BindingFlags.DoNotWrapExceptions, null, args, null);
 						return;
 					}
 				}
