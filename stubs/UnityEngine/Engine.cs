@@ -99,11 +99,11 @@ namespace UnityEngine
 			List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 			foreach (GameObject go in objects.ToArray())
 			{
-				if (!go.destroyed && go.activeInHierarchy)
+				if (go.activeInHierarchy)
 				{
 					foreach (Component c in go.components)
 					{
-						if (c is MonoBehaviour b && b.enabled && !b.destroyed)
+						if (c is MonoBehaviour b && b.enabled)
 						{
 							behaviours.Add(b);
 						}
@@ -112,7 +112,7 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour b in behaviours)
 			{
-				if (!b.started && !b.destroyed)
+				if (!b.started)
 				{
 					b.started = true;
 					b.Call("Start");
@@ -120,10 +120,7 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour b in behaviours)
 			{
-				if (!b.destroyed)
-				{
-					b.Call("Update");
-				}
+				b.Call("Update");
 			}
 			foreach (Routine invoke in invokes.ToArray())
 			{

@@ -75,7 +75,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in Engine.objects)
 			{
-				if (!go.destroyed && go.activeInHierarchy && go.tag == tag)
+				if (go.activeInHierarchy && go.tag == tag)
 				{
 					return go;
 				}

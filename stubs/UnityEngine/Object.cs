@@ -30,11 +30,11 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in Engine.objects.ToArray())
 			{
-				if (!go.destroyed && go.activeInHierarchy)
+				if (go.activeInHierarchy)
 				{
 					foreach (Component c in go.components)
 					{
-						if (type.IsInstanceOfType(c) && !c.destroyed)
+						if (type.IsInstanceOfType(c))
 						{
 							return c;
 						}
