@@ -701,16 +701,16 @@ public partial class GameManager : MonoBehaviour
 	//ドライバー表示
 	public void get_driver()
 	{
-		// The drawer state is saved as 1 before an empty slot is found.
-		driver_bool = true;
-		driver_open_int = 1;
-		PlayerPrefs.SetInt("driver_open_int",1);
-
-		ImageEnlargement.GetComponent<Image>().sprite = stagePic02_01_2;
+		// The drawer state is saved as 1 only once an empty slot takes the driver.
 		for(int i=0;i<10;i++)
 		{
 			if(itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)//空のアイテムボタンがあれば
 			{
+				driver_bool = true;
+				driver_open_int = 1;
+				PlayerPrefs.SetInt("driver_open_int",1);
+
+				ImageEnlargement.GetComponent<Image>().sprite = stagePic02_01_2;
 
 				if (sound_bool)
 				{

@@ -533,14 +533,13 @@ public partial class GameManager : MonoBehaviour {
 				AS_3.Stop ();
 
 			} else if (tv_outlet_int == 2) {
-				ImageEnlargement.GetComponent<Image> ().sprite = stagePic02_03_1;
-				tv_outlet_int = 0;
-				PlayerPrefs.SetInt ("tv_outlet_int", 0);
-
 				// Returns the charger to the first empty slot. The saved code (5 or 6) follows
 				// charger_int, so the same charger variant comes back after a reload.
 				for (int i = 0; i < 10; i++) {
 					if (itemButtonPic [i].GetComponent<Image> ().sprite == btnEmptyPicture) {
+						ImageEnlargement.GetComponent<Image> ().sprite = stagePic02_03_1;
+						tv_outlet_int = 0;
+						PlayerPrefs.SetInt ("tv_outlet_int", 0);
 						if (charger_int == 0) {
 							itemButtonPic [i].GetComponent<Image> ().sprite = item_charger;
 							PlayerPrefs.SetInt ("itemButtonPic_" + i, 5);
@@ -643,6 +642,9 @@ public partial class GameManager : MonoBehaviour {
 						image_esa.SetActive (false);
 						break;
 					}
+					if (i == 9) {
+						touch_bool = true;
+					}
 				}
 			}
 
@@ -668,6 +670,9 @@ public partial class GameManager : MonoBehaviour {
 							AS.PlayOneShot (C);
 						}
 						break;
+					}
+					if (i == 9) {
+						touch_bool = true;
 					}
 				}
 			} else if (r4_r_int == 2) {
@@ -764,6 +769,9 @@ public partial class GameManager : MonoBehaviour {
 						Button_tane_P[2].SetActive(false);
 						Button_tane_P[3].SetActive(false);
 						break;
+					}
+					if (i == 9) {
+						touch_bool = true;
 					}
 				}
 			} else  {

@@ -183,6 +183,40 @@ public class RoomTests
 		Assert.True(Play.Shown("buttonLeft"));
 	}
 
+	/// <summary>
+	/// With all ten slots full, what a close-up offers stays where it is, as the save says, and
+	/// Back answers: the charger in the outlet, the toy mouse on the plate, the red bird in the
+	/// panel, the driver in its drawer and the seed in its box.
+	/// </summary>
+	[Fact]
+	public void AFullItemBarLeavesWhatIsOfferedInPlaceAndTapsFree()
+	{
+		(string key, int value, string[] taps)[] offers =
+		{
+			("tv_outlet_int", 2, new[] { "PushButton_TV_concent", "cat_open" }),
+			("plate_int", 3, new[] { "PushButton_plate", "cat_open" }),
+			("r4_r_int", 1, new[] { "PushButton_R4_R_P", "cat_open" }),
+			("driver_open_int", 0, new[] { "PushButton_Nezumi_Hikidasi", "cat_open", "get_driver" }),
+			("r4_tane_int", 0, new[] { "tane_box", "PushButtonTane_1", "PushButtonTane_2", "PushButtonTane_2", "PushButtonTane_2",
+				"PushButtonTane_2", "PushButtonTane_2", "PushButtonTane_2", "PushButtonTane_3", "PushButtonTane_3",
+				"PushButtonTane_3", "PushButtonTane_4", "PushButtonTane_4", "cat_open", "cat_open" }),
+		};
+		foreach ((string key, int value, string[] taps) in offers)
+		{
+			(string, int)[] save = new (string, int)[11];
+			for (int i = 0; i < 10; i++)
+			{
+				save[i] = ("itemButtonPic_" + i, 4);
+			}
+			save[10] = (key, value);
+			Play.Continue(save);
+			Play.Tap(taps);
+			Assert.Equal(value, PlayerPrefs.GetInt(key));
+			Play.Tap("PushButtonBack");
+			Assert.False(CloseUp(), taps[0]);
+		}
+	}
+
 	[Fact]
 	public void ClosingAnItemEnlargedInTheRoomBringsTheArrowsBack()
 	{
