@@ -167,6 +167,8 @@ public partial class GameManager : MonoBehaviour
                         if (itemButtonPic[j].GetComponent<Image>().sprite == item_driver && itemBtnSelected[j] == true)
                         {
                             itemButtonPic[j].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + j, 0);
+                            PlayerPrefs.Save();
                             itemButton[j].GetComponent<Image>().sprite = item_btn_sprite_1;
                             itemBtnSelected[j] = false;
                         }
@@ -223,8 +225,8 @@ public partial class GameManager : MonoBehaviour
 				if (itemButtonPic[i].GetComponent<Image> ().sprite == item_driver && itemBtnSelected [i] == true)
 				{
 					itemButtonPic [i].GetComponent<Image> ().sprite = btnEmptyPicture;
-					// Unlike the removal in get_totte, this writes 0 to the slot's saved code, so
-					// the emptied slot persists.
+					// As in get_totte, this writes 0 to the slot's saved code, so the emptied slot
+					// persists.
 					PlayerPrefs.SetInt("itemButtonPic_" + i , 0);
 					PlayerPrefs.Save();
 					itemButton [i].GetComponent<Image> ().sprite = item_btn_sprite_1;

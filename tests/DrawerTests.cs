@@ -137,6 +137,11 @@ public class DrawerTests
 		Assert.Equal(2, PlayerPrefs.GetInt("driver_open_int"));
 		Assert.Equal("item_driver", Play.Sprite("itemButtonPic_0"));
 		Assert.True(Play.Shown("image_totte_non"));
+
+		// With the screw panel already open, the handle uses up the selected driver, in the save too.
+		Play.Continue(("driver_open_int", 1), ("r4_r_int", 1), ("itemButtonPic_0", 7));
+		Play.Tap("PushButton_Nezumi_Hikidasi", "PushItemButton_1", "get_totte_btn");
+		Assert.Equal(("btnEmptyPicture", 0), Play.Slot(0));
 	}
 
 	[Fact]
