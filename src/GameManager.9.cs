@@ -462,7 +462,7 @@ public partial class GameManager : MonoBehaviour
 		//静止画切り替え
 		ImageEnlargement.GetComponent<Image> ().sprite = stagePic02_03_1;
 
-  		// If no slot is free, none of the state below changes and touch is not re-enabled.
+  		// If no slot is free, none of the state below changes and touch is given back at once.
   		for (int i = 0; i < 10; i++) {
 			if (itemButtonPic [i].GetComponent<Image> ().sprite == btnEmptyPicture) {
 				//SE
@@ -486,6 +486,9 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("charger_int",3);
 				break;
 			}//if
+			if (i == 9) {
+				touch_bool = true;
+			}
 		}//for
 	}//charger_set_charged_3
 
