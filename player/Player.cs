@@ -186,7 +186,11 @@ public static class Player
 			Console.WriteLine("sound " + clip.name);
 		}
 		AudioSource.played.Clear();
-		if (BannerView.loaded != bannerBefore)
+		if (BannerView.loaded == null && bannerBefore != null)
+		{
+			Console.WriteLine("banner gone");
+		}
+		else if (BannerView.loaded != bannerBefore)
 		{
 			Console.WriteLine("banner " + BannerView.loaded.Size.Width + "x" + BannerView.loaded.Size.Height + " at " + BannerView.loaded.Position);
 		}

@@ -41,6 +41,7 @@ public class TitleManager : MonoBehaviour
 	[SerializeField] string iosGameId;
 	[SerializeField] string androidGameId;
 	[SerializeField] bool enableTestMode;
+	private BannerView banner;
 
 	// Use this for initialization
 	private void Start ()
@@ -276,13 +277,13 @@ public class TitleManager : MonoBehaviour
 
 	/// <summary>
 	/// Requests a standard-size banner anchored to the bottom edge. Listed test devices receive
-	/// test ads.
+	/// test ads. The banner goes when the title scene does.
 	/// </summary>
 	private void RequestBanner()
 	{
 		string adUnitId = "YOUR_AD_UNIT_ID";
 
-		BannerView banner = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+		banner = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
 
 		AdRequest request = new AdRequest.Builder()
 							.AddTestDevice("YOUR_TEST_DEVICE_ID_1")
@@ -292,6 +293,11 @@ public class TitleManager : MonoBehaviour
 							.Build();
 		// Load the banner with the request.
 		banner.LoadAd(request);
+	}
+
+	private void OnDestroy()
+	{
+		banner.Destroy();
 	}
 
 }

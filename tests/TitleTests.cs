@@ -105,6 +105,12 @@ public class TitleTests
 		Assert.Equal(AdPosition.Bottom, BannerView.loaded.Position);
 		Assert.Same(AdSize.Banner, BannerView.loaded.Size);
 		Assert.Equal(4, BannerView.loaded.Request.TestDevices.Count);
+
+		// The banner goes with the title, and the next title asks for its own.
+		Play.Tap("PushCreditButton");
+		Assert.Null(BannerView.loaded);
+		Play.Tap("PushTitleScene");
+		Assert.NotNull(BannerView.loaded);
 	}
 
 	[Fact]

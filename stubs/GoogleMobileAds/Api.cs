@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads service: no ad is loaded or shown. A banner keeps what it is
-// given and the request it was asked to load; a request keeps its test devices.
+// given and the request it was asked to load until it is destroyed; a request keeps its test devices.
 using System;
 using System.Collections.Generic;
 
@@ -61,6 +61,14 @@ namespace GoogleMobileAds.Api
 		{
 			Request = request;
 			loaded = this;
+		}
+
+		public void Destroy()
+		{
+			if (loaded == this)
+			{
+				loaded = null;
+			}
 		}
 	}
 

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: the frame loop that the player drives. Each Step advances the
 // simulated clock by 1/60 s, calls Start and Update, runs due Invokes and coroutines, and at the end
-// of the frame carries out Destroy and SceneManager.LoadScene.
+// of the frame carries out Destroy (with OnDestroy) and SceneManager.LoadScene.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -170,6 +170,7 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>Calls OnDestroy on the behaviours that go, as Unity does.</summary>
 		private static void DestroyNow(Object obj)
 		{
 			obj.destroyed = true;
@@ -178,6 +179,7 @@ namespace UnityEngine
 				objects.Remove(go);
 				foreach (Component c in go.components)
 				{
+					(c as MonoBehaviour)?.Call("OnDestroy");
 					c.destroyed = true;
 				}
 			}
