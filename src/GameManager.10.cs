@@ -424,12 +424,13 @@ public partial class GameManager : MonoBehaviour {
                                 nezumi_int = 0;
                                 PlayerPrefs.SetInt("nezumi_int",0);
                             // When plate_int and cat_int are both 2, a nezumi that is also
-                            // selected is taken out of the inventory here. Its PlayerPrefs slot
-                            // code is not updated on this path.
+                            // selected is taken out of the inventory here, and its slot saved as 0.
                             if(plate_int==2&&cat_int==2){
                                 for(int a=0;a<10;a++){
                                     if(itemButtonPic[a].GetComponent<Image>().sprite == item_nezumi&&itemBtnSelected[a]){
                                         itemButtonPic[a].GetComponent<Image>().sprite = btnEmptyPicture;
+                                        PlayerPrefs.SetInt("itemButtonPic_"+a,0);
+                                        PlayerPrefs.Save();
                                         itemButton[a].GetComponent<Image>().sprite = item_btn_sprite_1;
                                         itemBtnSelected[a] = false;
                                     }

@@ -413,17 +413,17 @@ public partial class GameManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Runs when the slider puzzle is solved. It sets every state to 0 but shows the state-1
-	/// sprites, the same sprites PushButtonBack shows. Saves bird_open_int so the solved state is
-	/// kept between sessions.
+	/// Runs when the slider puzzle is solved. It sets every state to 1 and shows the state-1
+	/// sprites, as PushButtonBack does. Saves bird_open_int so the solved state is kept between
+	/// sessions.
 	/// </summary>
 	void ChangeButtonColor_0(){
 		touch_bool = true;
-		sliderColor [0] = 0;
-		sliderColor [1] = 0;
-		sliderColor [2] = 0;
-		sliderColor [3] = 0;
-		sliderColor [4] = 0;
+		sliderColor [0] = 1;
+		sliderColor [1] = 1;
+		sliderColor [2] = 1;
+		sliderColor [3] = 1;
+		sliderColor [4] = 1;
 		buttonSlider [0].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [1] as Sprite;
 		buttonSlider [1].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [3] as Sprite;
 		buttonSlider [2].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [5] as Sprite;
