@@ -267,8 +267,8 @@ public partial class GameManager : MonoBehaviour
 
 		else if(door_battery_int == 1)
 		{
-			// Taking the battery back needs an empty slot. If all ten are full, the loop ends
-			// without change and touch_bool stays false.
+			// Taking the battery back needs an empty slot. If all ten are full, nothing changes
+			// and touch_bool is set back at once.
 			for(int i=0;i<10;i++)
 			{
 				if(itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)//空のアイテムボタンがあれば
@@ -314,6 +314,10 @@ public partial class GameManager : MonoBehaviour
 
 					img_door_battery_open.SetActive(false);
 					break;
+				}
+				if (i == 9)
+				{
+					touch_bool=true;
 				}
 			}
 		}

@@ -17,14 +17,12 @@ public partial class GameManager : MonoBehaviour {
 
         touch_bool = false;
 
-        // The first tap takes the greens. The flag is saved before the slot search, so if all ten
-        // slots are full the greens are still marked as taken but no slot receives them.
+        // The first tap takes the greens. The flag is saved only once a slot receives them, so
+        // with all ten slots full the greens stay to be taken later.
         if (!nappa_bool)//まだなっぱとっていなかったら
         {
             ImageEnlargement.GetComponent<Image>().sprite = stagePic01_03_1;
 			ImageEnlargement.GetComponent<Image>().enabled = true;
-            nappa_bool = true;
-            PlayerPrefs.SetInt("nappa_bool", 1);
 
             // Inventory has ten slots; the item goes into the first empty one. The saved code must
             // match the sprite that the loader restores for that slot.
@@ -32,6 +30,8 @@ public partial class GameManager : MonoBehaviour {
             {
                 if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                 {
+                    nappa_bool = true;
+                    PlayerPrefs.SetInt("nappa_bool", 1);
 					if(sound_bool)
 					{
 						AS.PlayOneShot(C);

@@ -287,26 +287,24 @@ public partial class GameManager : MonoBehaviour
        		Invoke ("touchBool_on", 0.5f);
         	button_cat_get.SetActive(false);
 
-        	// kakudai_number_int says which close-up is open. Each branch saves its flag, swaps in
-        	// the "taken" frame, and fills the first empty slot with its item code: 11 can, 13
-        	// scop, 12 mouse, 4 yellow bird.
+        	// kakudai_number_int says which close-up is open. Once the first empty slot takes the
+        	// item, each branch saves its flag, swaps in the "taken" frame, and saves the item code:
+        	// 11 can, 13 scop, 12 mouse, 4 yellow bird. With all ten slots full nothing is taken.
         	if (kakudai_number_int == 1)//ネコカンゲット
         	{
-            	// These flags are saved before the slot search, so they are set even when all ten
-            	// slots are full.
-            	cat_kan_bool = true;
-            	PlayerPrefs.SetInt("cat_kan_bool",1);
-            
-            	//ボタン　ネコ缶ゲットへ
-            	cat_open_int = 2;
-            	PlayerPrefs.SetInt("cat_open_int", 2);
-
-            	ImageEnlargement.GetComponent<Image>().sprite = stagePic01_01_2;
-
                 for (int i = 0; i < 10; i++)
                 {
                     if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
+                        cat_kan_bool = true;
+                        PlayerPrefs.SetInt("cat_kan_bool",1);
+
+                        //ボタン　ネコ缶ゲットへ
+                        cat_open_int = 2;
+                        PlayerPrefs.SetInt("cat_open_int", 2);
+
+                        ImageEnlargement.GetComponent<Image>().sprite = stagePic01_01_2;
+
                         //SE
                         if (sound_bool)
                         {
@@ -324,18 +322,18 @@ public partial class GameManager : MonoBehaviour
         	}
         	else if (kakudai_number_int == 2)//ましんゲット
         	{
-            	scop_bool = true;
-            	PlayerPrefs.SetInt("scop_bool", 1);
-
-            	bird_open_int = 2;
-            	PlayerPrefs.SetInt("bird_open_int", 2);
-
-            	ImageEnlargement.GetComponent<Image>().sprite = stagePic01_02_2;
-
             	for (int i = 0; i < 10; i++)
             	{
                 	if (itemButtonPic[i].GetComponent<Image>() .sprite == btnEmptyPicture)
                 	{
+						scop_bool = true;
+						PlayerPrefs.SetInt("scop_bool", 1);
+
+						bird_open_int = 2;
+						PlayerPrefs.SetInt("bird_open_int", 2);
+
+						ImageEnlargement.GetComponent<Image>().sprite = stagePic01_02_2;
+
 						//SE
 						if (sound_bool)
 						{
@@ -357,17 +355,17 @@ public partial class GameManager : MonoBehaviour
         	}
         	else if (kakudai_number_int == 4)//ねずみの穴拡大
         	{
-            	mouse_bool = true;
-
-            	nezumi_open_int = 2;
-            	PlayerPrefs.SetInt("nezumi_open_int", 2);
-
-            	ImageEnlargement.GetComponent<Image>().sprite = stagePic02_02_2;
-
             	for (int i = 0; i < 10; i++)
             	{
                 	if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                 	{
+						mouse_bool = true;
+
+						nezumi_open_int = 2;
+						PlayerPrefs.SetInt("nezumi_open_int", 2);
+
+						ImageEnlargement.GetComponent<Image>().sprite = stagePic02_02_2;
+
 						//SE
 						if (sound_bool)
 						{
@@ -385,15 +383,15 @@ public partial class GameManager : MonoBehaviour
 			}
         	else if (kakudai_number_int == 6)//黄色い鳥
         	{
-            	bird_yellow_bool = true;
-            	PlayerPrefs.SetInt("bird_yellow_bool", 1);
-            
-            	ImageEnlargement.GetComponent<Image>().sprite = Resources.Load("Images/room_02_gaku_bird_2", typeof(Sprite)) as Sprite;
-
             	for (int i = 0; i < 10; i++)
             	{
                 	if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                 	{
+						bird_yellow_bool = true;
+						PlayerPrefs.SetInt("bird_yellow_bool", 1);
+
+						ImageEnlargement.GetComponent<Image>().sprite = Resources.Load("Images/room_02_gaku_bird_2", typeof(Sprite)) as Sprite;
+
 						//SE
 						if (sound_bool)
 						{

@@ -186,13 +186,19 @@ public class RoomTests
 	/// <summary>
 	/// With all ten slots full, what a close-up offers stays where it is, as the save says, and
 	/// Back answers: the charger in the outlet, the toy mouse on the plate, the red bird in the
-	/// panel, the driver in its drawer and the seed in its box.
+	/// panel, the driver, the seed, the greens, what each code drawer holds and the door battery.
 	/// </summary>
 	[Fact]
 	public void AFullItemBarLeavesWhatIsOfferedInPlaceAndTapsFree()
 	{
 		(string key, int value, string[] taps)[] offers =
 		{
+			("nappa_bool", 0, new[] { "PushButton_Nappa_get" }),
+			("cat_open_int", 1, new[] { "PushButtonNext", "cat_kan_get" }),
+			("bird_open_int", 1, new[] { "PushButtonNext_2", "cat_kan_get" }),
+			("nezumi_open_int", 1, new[] { "PushButton_driver_hikidasi", "cat_kan_get" }),
+			("bird_yellow_bool", 0, new[] { "PushButton_gaku_01", "cat_kan_get" }),
+			("door_battery_int", 1, new[] { "PushButton_door", "door_battery" }),
 			("tv_outlet_int", 2, new[] { "PushButton_TV_concent", "cat_open" }),
 			("plate_int", 3, new[] { "PushButton_plate", "cat_open" }),
 			("r4_r_int", 1, new[] { "PushButton_R4_R_P", "cat_open" }),
