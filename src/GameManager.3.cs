@@ -191,12 +191,13 @@ public partial class GameManager : MonoBehaviour
 			return;
 		}
 
-		// The lock is taken before the door-open check, so returning there leaves touch_bool false
-		// until some other code turns it back on.
+		// The lock is taken before the door-open check, so that return gives it back: the
+		// unlocked door still answers taps.
 		touch_bool=false;
 
 		if(button_door_open_int==1)
 		{
+			touch_bool=true;
 			return;
 		}
 

@@ -145,7 +145,8 @@ public class ShutterTests
 		Assert.Equal(1, PlayerPrefs.GetInt("button_door_open_int"));
 		Assert.False(Play.Shown("btn_door_color_0"));
 
-		Play.Tap("game_clear");
+		// A tap on the battery of the unlocked door leaves the door free to open.
+		Play.Tap("door_battery", "game_clear");
 		Assert.Equal("ClearScene", Player.scene);
 		Assert.Equal(1, PlayerPrefs.GetInt("clear_bool"));
 		string[] sounds = Play.Sounds();
