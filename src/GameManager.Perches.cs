@@ -147,23 +147,23 @@ public partial class GameManager : MonoBehaviour
             else if (tomarigiNumber[0] == 1)
             {
                 // Perch holds yellow (1): it goes back to the first empty bar slot.
-                for (int j = 0; j < 10; j++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[j].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[j].GetComponent<Image>().sprite = item_bird_yellow;
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_yellow;
                         // Bar and perch use different save codes for the same bird. Bar slots
                         // store 0 for empty, 2 for blue, 3 for red and 4 for yellow. Perches store
                         // 0 for empty, 1 for yellow, 2 for red, 3 for blue and 4 for the leaf. So
                         // a yellow bird returned from perch code 1 is saved here as 4. Keep both
                         // tables in step when adding a colour.
-                        PlayerPrefs.SetInt("itemButtonPic_" + j, 4);
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 4);
                         PlayerPrefs.Save();
                         // ItemKakudai is passed the sprite just assigned to the slot, so this call
                         // must stay after that assignment.
-                        ItemKakudai(itemButtonPic[j].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[j] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         // The perch is cleared only after a free slot has taken the bird, so a
                         // full bar leaves the perch unchanged.
@@ -180,7 +180,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     // The bar is full. The bird stays on the perch, nothing is saved, and touches
                     // are restored at once.
-                    if (j == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -189,16 +189,16 @@ public partial class GameManager : MonoBehaviour
             else if (tomarigiNumber[0] == 2)
             {
                 // Perch holds red (2): same return path as yellow, with bar code 3.
-                for (int k = 0; k < 10; k++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[k].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[k].GetComponent<Image>().sprite = item_bird_red;
-                        PlayerPrefs.SetInt("itemButtonPic_" + k, 3);
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_red;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 3);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[k].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[k] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[0] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_1", 0);
@@ -209,7 +209,7 @@ public partial class GameManager : MonoBehaviour
                         tomarigi_bird_1.SetActive(false);
                         break;
                     }
-                    if (k == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -218,16 +218,16 @@ public partial class GameManager : MonoBehaviour
             else if (tomarigiNumber[0] == 3)
             {
                 // Perch holds blue (3): same return path, with bar code 2.
-                for (int l = 0; l < 10; l++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[l].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[l].GetComponent<Image>().sprite = item_bird_blue;
-                        PlayerPrefs.SetInt("itemButtonPic_" + l, 2);
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_blue;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 2);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[l].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[l] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[0] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_1", 0);
@@ -238,7 +238,7 @@ public partial class GameManager : MonoBehaviour
                         tomarigi_bird_1.SetActive(false);
                         break;
                     }
-                    if (l == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -248,9 +248,9 @@ public partial class GameManager : MonoBehaviour
             {
                 // Perch holds the leaf (4). The bar slot is chosen here, but the move itself is
                 // left to DelayMethod.
-                for (int m = 0; m < 10; m++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[m].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
                         if (sound_bool)
@@ -258,14 +258,14 @@ public partial class GameManager : MonoBehaviour
                             AS.PlayOneShot(habataki);
                         }
                         // This branch schedules no touchBool_on and leaves tomarigiNumber[0] at 4.
-                        // The chosen slot m and perch index 0 go to DelayMethod, which starts
+                        // The chosen slot i and perch index 0 go to DelayMethod, which starts
                         // after 1 second. Until then the slot stays empty, and touch_bool stays
                         // false as far as this method is concerned.
-                        base.StartCoroutine(DelayMethod(1f, m, 0));
+                        base.StartCoroutine(DelayMethod(1f, i, 0));
                         tomarigi_bird_1.SetActive(false);
                         break;
                     }
-                    if (m == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -282,18 +282,18 @@ public partial class GameManager : MonoBehaviour
         {
             if (tomarigiNumber[1] == 0)
             {
-                for (int n = 0; n < 10; n++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[n].GetComponent<Image>().sprite == item_bird_yellow)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == item_bird_yellow)
                     {
-                        if (itemBtnSelected[n])
+                        if (itemBtnSelected[i])
                         {
                             Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/tomarigi_yellow", typeof(Sprite)) as Sprite;
-                            itemButtonPic[n].GetComponent<Image>().sprite = btnEmptyPicture;
-                            PlayerPrefs.SetInt("itemButtonPic_" + n, 0);
+                            itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                             PlayerPrefs.Save();
-                            itemButton[n].GetComponent<Image>().sprite = item_btn_sprite_1;
-                            itemBtnSelected[n] = false;
+                            itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                            itemBtnSelected[i] = false;
                             tomarigiNumber[1] = 1;
                             PlayerPrefs.SetInt("tomarigiNumber_2", 1);
                             base.Invoke("touchBool_on", 0.5f);
@@ -307,16 +307,16 @@ public partial class GameManager : MonoBehaviour
                             break;
                         }
                     }
-                    else if (itemButtonPic[n].GetComponent<Image>().sprite == item_bird_red)
+                    else if (itemButtonPic[i].GetComponent<Image>().sprite == item_bird_red)
                     {
-                        if (itemBtnSelected[n])
+                        if (itemBtnSelected[i])
                         {
                             Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/tomarigi_red", typeof(Sprite)) as Sprite;
-                            itemButtonPic[n].GetComponent<Image>().sprite = btnEmptyPicture;
-                            PlayerPrefs.SetInt("itemButtonPic_" + n, 0);
+                            itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                             PlayerPrefs.Save();
-                            itemButton[n].GetComponent<Image>().sprite = item_btn_sprite_1;
-                            itemBtnSelected[n] = false;
+                            itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                            itemBtnSelected[i] = false;
                             tomarigiNumber[1] = 2;
                             PlayerPrefs.SetInt("tomarigiNumber_2", 2);
                             base.Invoke("touchBool_on", 0.5f);
@@ -330,16 +330,16 @@ public partial class GameManager : MonoBehaviour
                             break;
                         }
                     }
-                    else if (itemButtonPic[n].GetComponent<Image>().sprite == item_bird_blue)
+                    else if (itemButtonPic[i].GetComponent<Image>().sprite == item_bird_blue)
                     {
-                        if (itemBtnSelected[n])
+                        if (itemBtnSelected[i])
                         {
                             Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/tomarigi_blue", typeof(Sprite)) as Sprite;
-                            itemButtonPic[n].GetComponent<Image>().sprite = btnEmptyPicture;
-                            PlayerPrefs.SetInt("itemButtonPic_" + n, 0);
+                            itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                             PlayerPrefs.Save();
-                            itemButton[n].GetComponent<Image>().sprite = item_btn_sprite_1;
-                            itemBtnSelected[n] = false;
+                            itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                            itemBtnSelected[i] = false;
                             tomarigiNumber[1] = 3;
                             PlayerPrefs.SetInt("tomarigiNumber_2", 3);
                             base.Invoke("touchBool_on", 0.5f);
@@ -353,18 +353,18 @@ public partial class GameManager : MonoBehaviour
                             break;
                         }
                     }
-                    else if (itemButtonPic[n].GetComponent<Image>().sprite == item_nappa && itemBtnSelected[n] && r1_int != 0)
+                    else if (itemButtonPic[i].GetComponent<Image>().sprite == item_nappa && itemBtnSelected[i] && r1_int != 0)
                     {
                         tomarigi_habataki(buttonNo);
                         if (sound_bool)
                         {
                             AS.PlayOneShot(habataki);
                         }
-                        itemButtonPic[n].GetComponent<Image>().sprite = btnEmptyPicture;
-                        PlayerPrefs.SetInt("itemButtonPic_" + n, 0);
+                        itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                         PlayerPrefs.Save();
-                        itemButton[n].GetComponent<Image>().sprite = item_btn_sprite_1;
-                        itemBtnSelected[n] = false;
+                        itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                        itemBtnSelected[i] = false;
                         tomarigiNumber[1] = 4;
                         PlayerPrefs.SetInt("tomarigiNumber_2", 4);
                         base.Invoke("touchBool_on", 0.7f);
@@ -376,7 +376,7 @@ public partial class GameManager : MonoBehaviour
                         break;
                     }
                     // No slot matched, so touches come back at once.
-                    if (n == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -384,17 +384,17 @@ public partial class GameManager : MonoBehaviour
             }
             else if (tomarigiNumber[1] == 1)
             {
-                for (int num = 0; num < 10; num++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[num].GetComponent<Image>().sprite = item_bird_yellow;
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_yellow;
                         // Bar code 4 is yellow, while the perch code for yellow is 1.
-                        PlayerPrefs.SetInt("itemButtonPic_" + num, 4);
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 4);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[num].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[num] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[1] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_2", 0);
@@ -406,7 +406,7 @@ public partial class GameManager : MonoBehaviour
                         break;
                     }
                     // The bar is full, so the bird stays on perch 1.
-                    if (num == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -414,16 +414,16 @@ public partial class GameManager : MonoBehaviour
             }
             else if (tomarigiNumber[1] == 2)
             {
-                for (int num2 = 0; num2 < 10; num2++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num2].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[num2].GetComponent<Image>().sprite = item_bird_red;
-                        PlayerPrefs.SetInt("itemButtonPic_" + num2, 3);
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_red;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 3);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[num2].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[num2] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[1] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_2", 0);
@@ -434,7 +434,7 @@ public partial class GameManager : MonoBehaviour
                         tomarigi_bird_2.SetActive(false);
                         break;
                     }
-                    if (num2 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -442,16 +442,16 @@ public partial class GameManager : MonoBehaviour
             }
             else if (tomarigiNumber[1] == 3)
             {
-                for (int num3 = 0; num3 < 10; num3++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num3].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[num3].GetComponent<Image>().sprite = item_bird_blue;
-                        PlayerPrefs.SetInt("itemButtonPic_" + num3, 2);
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_blue;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 2);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[num3].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[num3] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[1] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_2", 0);
@@ -462,7 +462,7 @@ public partial class GameManager : MonoBehaviour
                         tomarigi_bird_2.SetActive(false);
                         break;
                     }
-                    if (num3 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -472,9 +472,9 @@ public partial class GameManager : MonoBehaviour
             {
                 // The leaf returns through DelayMethod, and no touchBool_on is scheduled in this
                 // branch.
-                for (int num4 = 0; num4 < 10; num4++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num4].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
                         if (sound_bool)
@@ -483,11 +483,11 @@ public partial class GameManager : MonoBehaviour
                         }
                         // The third argument is the perch index, 1 here. It must match buttonNo,
                         // or DelayMethod would act on another perch.
-                        base.StartCoroutine(DelayMethod(1f, num4, 1));
+                        base.StartCoroutine(DelayMethod(1f, i, 1));
                         tomarigi_bird_2.SetActive(false);
                         break;
                     }
-                    if (num4 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -503,18 +503,18 @@ public partial class GameManager : MonoBehaviour
         {
             if (tomarigiNumber[2] == 0)
             {
-                for (int num5 = 0; num5 < 10; num5++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num5].GetComponent<Image>().sprite == item_bird_yellow)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == item_bird_yellow)
                     {
-                        if (itemBtnSelected[num5])
+                        if (itemBtnSelected[i])
                         {
                             Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/tomarigi_yellow", typeof(Sprite)) as Sprite;
-                            itemButtonPic[num5].GetComponent<Image>().sprite = btnEmptyPicture;
-                            PlayerPrefs.SetInt("itemButtonPic_" + num5, 0);
+                            itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                             PlayerPrefs.Save();
-                            itemButton[num5].GetComponent<Image>().sprite = item_btn_sprite_1;
-                            itemBtnSelected[num5] = false;
+                            itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                            itemBtnSelected[i] = false;
                             tomarigiNumber[2] = 1;
                             PlayerPrefs.SetInt("tomarigiNumber_3", 1);
                             base.Invoke("touchBool_on", 0.5f);
@@ -528,16 +528,16 @@ public partial class GameManager : MonoBehaviour
                             break;
                         }
                     }
-                    else if (itemButtonPic[num5].GetComponent<Image>().sprite == item_bird_red)
+                    else if (itemButtonPic[i].GetComponent<Image>().sprite == item_bird_red)
                     {
-                        if (itemBtnSelected[num5])
+                        if (itemBtnSelected[i])
                         {
                             Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/tomarigi_red", typeof(Sprite)) as Sprite;
-                            itemButtonPic[num5].GetComponent<Image>().sprite = btnEmptyPicture;
-                            PlayerPrefs.SetInt("itemButtonPic_" + num5, 0);
+                            itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                             PlayerPrefs.Save();
-                            itemButton[num5].GetComponent<Image>().sprite = item_btn_sprite_1;
-                            itemBtnSelected[num5] = false;
+                            itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                            itemBtnSelected[i] = false;
                             tomarigiNumber[2] = 2;
                             PlayerPrefs.SetInt("tomarigiNumber_3", 2);
                             base.Invoke("touchBool_on", 0.5f);
@@ -551,16 +551,16 @@ public partial class GameManager : MonoBehaviour
                             break;
                         }
                     }
-                    else if (itemButtonPic[num5].GetComponent<Image>().sprite == item_bird_blue)
+                    else if (itemButtonPic[i].GetComponent<Image>().sprite == item_bird_blue)
                     {
-                        if (itemBtnSelected[num5])
+                        if (itemBtnSelected[i])
                         {
                             Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/tomarigi_blue", typeof(Sprite)) as Sprite;
-                            itemButtonPic[num5].GetComponent<Image>().sprite = btnEmptyPicture;
-                            PlayerPrefs.SetInt("itemButtonPic_" + num5, 0);
+                            itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                             PlayerPrefs.Save();
-                            itemButton[num5].GetComponent<Image>().sprite = item_btn_sprite_1;
-                            itemBtnSelected[num5] = false;
+                            itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                            itemBtnSelected[i] = false;
                             tomarigiNumber[2] = 3;
                             PlayerPrefs.SetInt("tomarigiNumber_3", 3);
                             base.Invoke("touchBool_on", 0.5f);
@@ -574,18 +574,18 @@ public partial class GameManager : MonoBehaviour
                             break;
                         }
                     }
-                    else if (itemButtonPic[num5].GetComponent<Image>().sprite == item_nappa && itemBtnSelected[num5] && r1_int != 0)
+                    else if (itemButtonPic[i].GetComponent<Image>().sprite == item_nappa && itemBtnSelected[i] && r1_int != 0)
                     {
                         tomarigi_habataki(buttonNo);
                         if (sound_bool)
                         {
                             AS.PlayOneShot(habataki);
                         }
-                        itemButtonPic[num5].GetComponent<Image>().sprite = btnEmptyPicture;
-                        PlayerPrefs.SetInt("itemButtonPic_" + num5, 0);
+                        itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                         PlayerPrefs.Save();
-                        itemButton[num5].GetComponent<Image>().sprite = item_btn_sprite_1;
-                        itemBtnSelected[num5] = false;
+                        itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                        itemBtnSelected[i] = false;
                         tomarigiNumber[2] = 4;
                         PlayerPrefs.SetInt("tomarigiNumber_3", 4);
                         base.Invoke("touchBool_on", 0.7f);
@@ -597,7 +597,7 @@ public partial class GameManager : MonoBehaviour
                         break;
                     }
                     // No slot matched, so touches come back at once.
-                    if (num5 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -605,17 +605,17 @@ public partial class GameManager : MonoBehaviour
             }
             else if (tomarigiNumber[2] == 1)
             {
-                for (int num6 = 0; num6 < 10; num6++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num6].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[num6].GetComponent<Image>().sprite = item_bird_yellow;
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_yellow;
                         // Bar code 4 is yellow, while the perch code for yellow is 1.
-                        PlayerPrefs.SetInt("itemButtonPic_" + num6, 4);
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 4);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[num6].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[num6] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[2] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_3", 0);
@@ -627,7 +627,7 @@ public partial class GameManager : MonoBehaviour
                         break;
                     }
                     // The bar is full, so the bird stays on perch 2.
-                    if (num6 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -635,16 +635,16 @@ public partial class GameManager : MonoBehaviour
             }
             else if (tomarigiNumber[2] == 2)
             {
-                for (int num7 = 0; num7 < 10; num7++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num7].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[num7].GetComponent<Image>().sprite = item_bird_red;
-                        PlayerPrefs.SetInt("itemButtonPic_" + num7, 3);
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_red;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 3);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[num7].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[num7] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[2] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_3", 0);
@@ -655,7 +655,7 @@ public partial class GameManager : MonoBehaviour
                         tomarigi_bird_3.SetActive(false);
                         break;
                     }
-                    if (num7 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -663,16 +663,16 @@ public partial class GameManager : MonoBehaviour
             }
             else if (tomarigiNumber[2] == 3)
             {
-                for (int num8 = 0; num8 < 10; num8++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num8].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[num8].GetComponent<Image>().sprite = item_bird_blue;
-                        PlayerPrefs.SetInt("itemButtonPic_" + num8, 2);
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_blue;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 2);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[num8].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[num8] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[2] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_3", 0);
@@ -683,7 +683,7 @@ public partial class GameManager : MonoBehaviour
                         tomarigi_bird_3.SetActive(false);
                         break;
                     }
-                    if (num8 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -693,9 +693,9 @@ public partial class GameManager : MonoBehaviour
             {
                 // The leaf returns through DelayMethod, and no touchBool_on is scheduled in this
                 // branch.
-                for (int num9 = 0; num9 < 10; num9++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num9].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
                         if (sound_bool)
@@ -703,11 +703,11 @@ public partial class GameManager : MonoBehaviour
                             AS.PlayOneShot(habataki);
                         }
                         // The perch index passed is 2, matching this block.
-                        base.StartCoroutine(DelayMethod(1f, num9, 2));
+                        base.StartCoroutine(DelayMethod(1f, i, 2));
                         tomarigi_bird_3.SetActive(false);
                         break;
                     }
-                    if (num9 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -723,18 +723,18 @@ public partial class GameManager : MonoBehaviour
         {
             if (tomarigiNumber[3] == 0)
             {
-                for (int num10 = 0; num10 < 10; num10++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num10].GetComponent<Image>().sprite == item_bird_yellow)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == item_bird_yellow)
                     {
-                        if (itemBtnSelected[num10])
+                        if (itemBtnSelected[i])
                         {
                             Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/tomarigi_yellow", typeof(Sprite)) as Sprite;
-                            itemButtonPic[num10].GetComponent<Image>().sprite = btnEmptyPicture;
-                            PlayerPrefs.SetInt("itemButtonPic_" + num10, 0);
+                            itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                             PlayerPrefs.Save();
-                            itemButton[num10].GetComponent<Image>().sprite = item_btn_sprite_1;
-                            itemBtnSelected[num10] = false;
+                            itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                            itemBtnSelected[i] = false;
                             tomarigiNumber[3] = 1;
                             PlayerPrefs.SetInt("tomarigiNumber_4", 1);
                             base.Invoke("touchBool_on", 0.5f);
@@ -751,16 +751,16 @@ public partial class GameManager : MonoBehaviour
                             break;
                         }
                     }
-                    else if (itemButtonPic[num10].GetComponent<Image>().sprite == item_bird_red)
+                    else if (itemButtonPic[i].GetComponent<Image>().sprite == item_bird_red)
                     {
-                        if (itemBtnSelected[num10])
+                        if (itemBtnSelected[i])
                         {
                             Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/tomarigi_red", typeof(Sprite)) as Sprite;
-                            itemButtonPic[num10].GetComponent<Image>().sprite = btnEmptyPicture;
-                            PlayerPrefs.SetInt("itemButtonPic_" + num10, 0);
+                            itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                             PlayerPrefs.Save();
-                            itemButton[num10].GetComponent<Image>().sprite = item_btn_sprite_1;
-                            itemBtnSelected[num10] = false;
+                            itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                            itemBtnSelected[i] = false;
                             tomarigiNumber[3] = 2;
                             PlayerPrefs.SetInt("tomarigiNumber_4", 2);
                             base.Invoke("touchBool_on", 0.5f);
@@ -775,16 +775,16 @@ public partial class GameManager : MonoBehaviour
                             break;
                         }
                     }
-                    else if (itemButtonPic[num10].GetComponent<Image>().sprite == item_bird_blue)
+                    else if (itemButtonPic[i].GetComponent<Image>().sprite == item_bird_blue)
                     {
-                        if (itemBtnSelected[num10])
+                        if (itemBtnSelected[i])
                         {
                             Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/tomarigi_blue", typeof(Sprite)) as Sprite;
-                            itemButtonPic[num10].GetComponent<Image>().sprite = btnEmptyPicture;
-                            PlayerPrefs.SetInt("itemButtonPic_" + num10, 0);
+                            itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                            PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                             PlayerPrefs.Save();
-                            itemButton[num10].GetComponent<Image>().sprite = item_btn_sprite_1;
-                            itemBtnSelected[num10] = false;
+                            itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                            itemBtnSelected[i] = false;
                             tomarigiNumber[3] = 3;
                             PlayerPrefs.SetInt("tomarigiNumber_4", 3);
                             base.Invoke("touchBool_on", 0.5f);
@@ -799,18 +799,18 @@ public partial class GameManager : MonoBehaviour
                             break;
                         }
                     }
-                    else if (itemButtonPic[num10].GetComponent<Image>().sprite == item_nappa && itemBtnSelected[num10] && r1_int != 0)
+                    else if (itemButtonPic[i].GetComponent<Image>().sprite == item_nappa && itemBtnSelected[i] && r1_int != 0)
                     {
                         tomarigi_habataki(buttonNo);
                         if (sound_bool)
                         {
                             AS.PlayOneShot(habataki);
                         }
-                        itemButtonPic[num10].GetComponent<Image>().sprite = btnEmptyPicture;
-                        PlayerPrefs.SetInt("itemButtonPic_" + num10, 0);
+                        itemButtonPic[i].GetComponent<Image>().sprite = btnEmptyPicture;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 0);
                         PlayerPrefs.Save();
-                        itemButton[num10].GetComponent<Image>().sprite = item_btn_sprite_1;
-                        itemBtnSelected[num10] = false;
+                        itemButton[i].GetComponent<Image>().sprite = item_btn_sprite_1;
+                        itemBtnSelected[i] = false;
                         tomarigiNumber[3] = 4;
                         PlayerPrefs.SetInt("tomarigiNumber_4", 4);
                         base.Invoke("touchBool_on", 0.7f);
@@ -822,7 +822,7 @@ public partial class GameManager : MonoBehaviour
                         break;
                     }
                     // No slot matched, so touches come back at once.
-                    if (num10 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -830,17 +830,17 @@ public partial class GameManager : MonoBehaviour
             }
             else if (tomarigiNumber[3] == 1)
             {
-                for (int num11 = 0; num11 < 10; num11++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num11].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[num11].GetComponent<Image>().sprite = item_bird_yellow;
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_yellow;
                         // Bar code 4 is yellow, while the perch code for yellow is 1.
-                        PlayerPrefs.SetInt("itemButtonPic_" + num11, 4);
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 4);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[num11].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[num11] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[3] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_4", 0);
@@ -852,7 +852,7 @@ public partial class GameManager : MonoBehaviour
                         break;
                     }
                     // The bar is full, so the bird stays on perch 3.
-                    if (num11 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -860,16 +860,16 @@ public partial class GameManager : MonoBehaviour
             }
             else if (tomarigiNumber[3] == 2)
             {
-                for (int num12 = 0; num12 < 10; num12++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num12].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[num12].GetComponent<Image>().sprite = item_bird_red;
-                        PlayerPrefs.SetInt("itemButtonPic_" + num12, 3);
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_red;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 3);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[num12].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[num12] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[3] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_4", 0);
@@ -880,7 +880,7 @@ public partial class GameManager : MonoBehaviour
                         tomarigi_bird_4.SetActive(false);
                         break;
                     }
-                    if (num12 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -888,16 +888,16 @@ public partial class GameManager : MonoBehaviour
             }
             else if (tomarigiNumber[3] == 3)
             {
-                for (int num13 = 0; num13 < 10; num13++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num13].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
-                        itemButtonPic[num13].GetComponent<Image>().sprite = item_bird_blue;
-                        PlayerPrefs.SetInt("itemButtonPic_" + num13, 2);
+                        itemButtonPic[i].GetComponent<Image>().sprite = item_bird_blue;
+                        PlayerPrefs.SetInt("itemButtonPic_" + i, 2);
                         PlayerPrefs.Save();
-                        ItemKakudai(itemButtonPic[num13].GetComponent<Image>().sprite);
-                        bool_itemEnlargement[num13] = true;
+                        ItemKakudai(itemButtonPic[i].GetComponent<Image>().sprite);
+                        bool_itemEnlargement[i] = true;
                         base.Invoke("touchBool_on", 0.5f);
                         tomarigiNumber[3] = 0;
                         PlayerPrefs.SetInt("tomarigiNumber_4", 0);
@@ -908,7 +908,7 @@ public partial class GameManager : MonoBehaviour
                         tomarigi_bird_4.SetActive(false);
                         break;
                     }
-                    if (num13 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
@@ -918,9 +918,9 @@ public partial class GameManager : MonoBehaviour
             {
                 // The leaf returns through DelayMethod, and no touchBool_on is scheduled in this
                 // branch.
-                for (int num14 = 0; num14 < 10; num14++)
+                for (int i = 0; i < 10; i++)
                 {
-                    if (itemButtonPic[num14].GetComponent<Image>().sprite == btnEmptyPicture)
+                    if (itemButtonPic[i].GetComponent<Image>().sprite == btnEmptyPicture)
                     {
                         Button_tomarigi[buttonNo].GetComponent<Image>().sprite = Resources.Load("Images/t_d1c", typeof(Sprite)) as Sprite;
                         if (sound_bool)
@@ -928,11 +928,11 @@ public partial class GameManager : MonoBehaviour
                             AS.PlayOneShot(habataki);
                         }
                         // The perch index passed is 3, matching this block.
-                        base.StartCoroutine(DelayMethod(1f, num14, 3));
+                        base.StartCoroutine(DelayMethod(1f, i, 3));
                         tomarigi_bird_4.SetActive(false);
                         break;
                     }
-                    if (num14 == 9)
+                    if (i == 9)
                     {
                         touch_bool = true;
                     }
