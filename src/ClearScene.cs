@@ -8,7 +8,7 @@ public class ClearScene : MonoBehaviour
     /// <summary>
     /// Copy of the panel alpha that the fades step, so Update can end fades and change scenes.
     /// </summary>
-    private float b;
+    private float panelAlpha;
     public GameObject Button_guard;
     public GameObject AppButton;
     public GameObject StartButton;
@@ -25,7 +25,7 @@ public class ClearScene : MonoBehaviour
         this.fadeIn_bool = true;
         this.touch_bool = false;
         this.startBtn_bool = false;
-        this.b = this.Panel.GetComponent<Image>().color.a;
+        this.panelAlpha = this.Panel.GetComponent<Image>().color.a;
         base.StartCoroutine(this.FadeIn());
     }
 
@@ -34,14 +34,14 @@ public class ClearScene : MonoBehaviour
     {
         // Fade-out adds 0.01 per frame, so passing 0.89 takes about 89 frames and the title loads
         // before full black.
-        if (this.b > 0.89 && this.fadeOut_bool)
+        if (this.panelAlpha > 0.89 && this.fadeOut_bool)
         {
             AudioManager.Instance.StopBGM();
             SceneManager.LoadScene("TitleScene");
         }
         // Input opens just before the fade-in finishes, and clearing fadeIn_bool makes this run
         // once.
-        if (this.b < 0.02 && this.fadeIn_bool)
+        if (this.panelAlpha < 0.02 && this.fadeIn_bool)
         {
             this.fadeIn_bool = false;
             this.touch_bool = true;
@@ -75,11 +75,11 @@ public class ClearScene : MonoBehaviour
 
     private IEnumerator FadeIn()
     {
-        while (this.b > 0.01)
+        while (this.panelAlpha > 0.01)
         {
             Image image = this.Panel.GetComponent<Image>();
             image.color = image.color - new Color(0f, 0f, 0f, 0.01f);
-            this.b -= 0.01f;
+            this.panelAlpha -= 0.01f;
             yield return null;
         }
     }
@@ -89,11 +89,11 @@ public class ClearScene : MonoBehaviour
         this.fadeOut_bool = true;
         this.Panel.GetComponent<Image>().color = new Color(0f, 0f, 0f, 0);
 
-        while (this.b < 1f)
+        while (this.panelAlpha < 1f)
         {
             Image image = this.Panel.GetComponent<Image>();
             image.color = image.color + new Color(0f, 0f, 0f, 0.01f);
-            this.b += 0.01f;
+            this.panelAlpha += 0.01f;
             yield return null;
         }
     }

@@ -7,7 +7,7 @@ public class CreditScene : MonoBehaviour {
     /// <summary>
     /// Copy of the panel alpha that the fades step and Update checks.
     /// </summary>
-    private float b;
+    private float panelAlpha;
     public GameObject StartButton;
     public GameObject Panel;
     private bool fadeIn_bool;
@@ -24,7 +24,7 @@ public class CreditScene : MonoBehaviour {
         this.fadeIn_bool = true;
         this.fadeOut_bool = false;
         this.touch_bool = false;
-        this.b = this.Panel.GetComponent<Image>().color.a;
+        this.panelAlpha = this.Panel.GetComponent<Image>().color.a;
         base.StartCoroutine(this.FadeIn());
     }
 
@@ -33,12 +33,12 @@ public class CreditScene : MonoBehaviour {
     {
         // stageSelect_int becomes 1 only after the title button is tapped, so only that tap leads
         // to the title scene.
-        if (this.b > 0.89 && this.fadeOut_bool && (this.stageSelect_int == 1))
+        if (this.panelAlpha > 0.89 && this.fadeOut_bool && (this.stageSelect_int == 1))
         {
             SceneManager.LoadScene("TitleScene");
         }
         // Taps stay ignored until the panel is clear.
-        if (this.b < 0.01 && this.fadeIn_bool)
+        if (this.panelAlpha < 0.01 && this.fadeIn_bool)
         {
             this.fadeIn_bool = false;
             this.touch_bool = true;
@@ -59,12 +59,12 @@ public class CreditScene : MonoBehaviour {
 
     private IEnumerator FadeIn()
     {
-        while (this.b > 0.01)
+        while (this.panelAlpha > 0.01)
         {
             Image image = this.Panel.GetComponent<Image>();
             // At 0.08 per frame, full alpha clears in about 13 frames.
             image.color = image.color - new Color(0f, 0f, 0f, 0.08f);
-            this.b -= 0.08f;
+            this.panelAlpha -= 0.08f;
             yield return null;
         }
     }
@@ -72,11 +72,11 @@ public class CreditScene : MonoBehaviour {
     private IEnumerator NextStageFadeOut()
     {
         this.fadeOut_bool = true;
-        while (this.b < 1f)
+        while (this.panelAlpha < 1f)
         {
             Image image = this.Panel.GetComponent<Image>();
             image.color = image.color + new Color(0f, 0f, 0f, 0.04f);
-            this.b += 0.04f;
+            this.panelAlpha += 0.04f;
             yield return null;
         }
     }

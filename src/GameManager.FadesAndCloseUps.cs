@@ -12,17 +12,17 @@ public partial class GameManager : MonoBehaviour
 	{
 		
 
-		// The fade value a doubles as a trigger: once a fade-in pushes it past 0.9, this loads the
+		// The fade value fadeAlpha doubles as a trigger: once a fade-in pushes it past 0.9, this loads the
 		// title scene unless the home button flag says the fade was for something else. It is
 		// checked every frame for as long as the condition holds.
-		if(a>0.9 && touch_homeBtn==false)
+		if(fadeAlpha>0.9 && touch_homeBtn==false)
 		{
 			SceneManager.LoadScene("TitleScene"); 
 					}
 
-		// b only rises inside Clear_FadeOut, so the clear scene loads only after that fade has
+		// clearFadeAlpha only rises inside Clear_FadeOut, so the clear scene loads only after that fade has
 		// gone about 91 frames (0.01 per frame past 0.9) and clear_bool is set.
-		if(b>0.9 && clear_bool)
+		if(clearFadeAlpha>0.9 && clear_bool)
 		{
 			SceneManager.LoadScene("ClearScene");
 
@@ -38,16 +38,16 @@ public partial class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Lowers the fade panel's alpha by 0.08 a frame and keeps a in step with it. Starting from 1
-	/// that takes 13 frames (1 - 12*0.08 = 0.04 is still above 0.01), so a ends slightly below
+	/// Lowers the fade panel's alpha by 0.08 a frame and keeps fadeAlpha in step with it. Starting from 1
+	/// that takes 13 frames (1 - 12*0.08 = 0.04 is still above 0.01), so fadeAlpha ends slightly below
 	/// zero.
 	/// </summary>
 	IEnumerator StageFadeOut()
 	{
-   		while (  a  > 0.01 ){
+   		while (  fadeAlpha  > 0.01 ){
    			Image FadeImage = Panel_Fade.GetComponent<Image>();
     		FadeImage.color -=  new Color( 0, 0, 0, 0.08f  ); //1フレームごとに0.08ずつ減算 
-   			a = a- 0.08f;
+   			fadeAlpha = fadeAlpha- 0.08f;
     		yield return null; //1フレーム待ってる
 		}
 	}
@@ -58,17 +58,17 @@ public partial class GameManager : MonoBehaviour
 	/// </summary>
 	IEnumerator StageFadeIn()
 	{
-   		while (  a  < 1 ){
+   		while (  fadeAlpha  < 1 ){
    			Image FadeImage = Panel_Fade.GetComponent<Image>();
     		FadeImage.color += new Color( 0, 0, 0, 0.08f  );//1フレームごとに0.08ずつ加算 
-			a = a + 0.08f;
+			fadeAlpha = fadeAlpha + 0.08f;
     		yield return null; //1フレーム待ってる
 		}
 	}
 
 	/// <summary>
 	/// Adds 1 to the RGB channels first so the panel fades toward white rather than black, then
-	/// raises alpha by 0.01 a frame. About 100 frames pass before b reaches 1.
+	/// raises alpha by 0.01 a frame. About 100 frames pass before clearFadeAlpha reaches 1.
 	/// </summary>
 	IEnumerator Clear_FadeOut()
 	{
@@ -76,9 +76,9 @@ public partial class GameManager : MonoBehaviour
 			Image FadeImage = Panel_Fade.GetComponent<Image>();
     		FadeImage.color += new Color( 1, 1, 1, 0.01f  );
 
-		while (  b  < 1 ){
+		while (  clearFadeAlpha  < 1 ){
     		FadeImage.color += new Color( 0, 0, 0, 0.01f  ); //1フレームごとに0.01ずつ加算 
-   			b = b + 0.01f;
+   			clearFadeAlpha = clearFadeAlpha + 0.01f;
     		yield return null; //1フレーム待ってる
 		}
 	}

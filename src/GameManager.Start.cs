@@ -190,10 +190,10 @@ public partial class GameManager : MonoBehaviour
             AS_3.clip = tv_se;
             AS_3.loop = true;
             //色のalphaの上書き
-            a = Panel_Fade.GetComponent<Image>().color.a;
+            fadeAlpha = Panel_Fade.GetComponent<Image>().color.a;
             //フェードの呼び出し。
             StartCoroutine(StageFadeOut());
-            // Both coroutines start only after a has been read from the fade panel. The fade
+            // Both coroutines start only after fadeAlpha has been read from the fade panel. The fade
             // therefore begins from the panel's current alpha.
             StartCoroutine(startWaitCoroutine());
         }
@@ -872,7 +872,7 @@ public partial class GameManager : MonoBehaviour
                 Image_keiryo_bird.SetActive(true);
             }
             //色のalphaに上書き
-            a = Panel_Fade.GetComponent<Image>().color.a;
+            fadeAlpha = Panel_Fade.GetComponent<Image>().color.a;
             //フェードの呼び出し。
             StartCoroutine(StageFadeOut());
             StartCoroutine(startWaitCoroutine());

@@ -264,11 +264,11 @@ public partial class GameManager : MonoBehaviour {
 	bool touch_bool;
 
 	//お困り時のヒント出現までの時間
-	float a;
+	float fadeAlpha;
 	/// <summary>
-	/// Both a and b start at 0 because they are float fields with no initializer.
+	/// Both fadeAlpha and clearFadeAlpha start at 0 because they are float fields with no initializer.
 	/// </summary>
-	float b;
+	float clearFadeAlpha;
 	public GameObject Panel_Fade;
 
 	//ホームボタン

@@ -9,12 +9,12 @@ public class TitleManager : MonoBehaviour
 {
 	//UI
 
-	private float a;
+	private float buttonAlpha;
 	/// <summary>
-	/// a and b track the alpha of AppButton and Panel. The fades and Update read these copies, not
+	/// buttonAlpha and panelAlpha track the alpha of AppButton and Panel. The fades and Update read these copies, not
 	/// the image colors.
 	/// </summary>
-	private float b;
+	private float panelAlpha;
 
 	public GameObject Button_guard;
 	public GameObject AppButton;
@@ -55,8 +55,8 @@ public class TitleManager : MonoBehaviour
 		fadeOut_bool = false;
 		touch_bool = false;
 
-		a = AppButton.GetComponent<Image> ().color.a;
-		b = Panel.GetComponent<Image> ().color.a;
+		buttonAlpha = AppButton.GetComponent<Image> ().color.a;
+		panelAlpha = Panel.GetComponent<Image> ().color.a;
 
 		StartCoroutine (FadeIn ());
 
@@ -83,9 +83,9 @@ public class TitleManager : MonoBehaviour
 	// Update is called once per frame
 	private void Update ()
 	{
-		// The scene loads once b passes 0.89 after a fade-out has started. A stageSelect_int of 1
+		// The scene loads once panelAlpha passes 0.89 after a fade-out has started. A stageSelect_int of 1
 		// loads GameScene and 2 loads CreditScene.
-		if (b > 0.89 && fadeOut_bool == true) {
+		if (panelAlpha > 0.89 && fadeOut_bool == true) {
 			if (stageSelect_int == 1) {
 				SceneManager.LoadScene ("GameScene");
 			} else if (stageSelect_int == 2) {
@@ -93,9 +93,9 @@ public class TitleManager : MonoBehaviour
 			}
 		}
 
-		// Input unlocks when FadeIn drives b below 0.01. From alpha 1, at 0.08 per frame, that
+		// Input unlocks when FadeIn drives panelAlpha below 0.01. From alpha 1, at 0.08 per frame, that
 		// takes 13 frames.
-		if (b < 0.01 && fadeIn_bool == true) {
+		if (panelAlpha < 0.01 && fadeIn_bool == true) {
 			fadeIn_bool = false;
 			touch_bool = true;
 		}
@@ -234,7 +234,7 @@ public class TitleManager : MonoBehaviour
 	/// Each frame lowers all four button alphas by 0.03. From 1 this takes about 33 frames.
 	/// </summary>
 	private IEnumerator FadeOut(){
-		while(   a > 0.01 ){
+		while(   buttonAlpha > 0.01 ){
 			var i = AppButton.GetComponent<Image> ();
 			i.color -= new Color (0, 0, 0, 0.03F);
 
@@ -247,30 +247,30 @@ public class TitleManager : MonoBehaviour
 			var l = StartButton.GetComponent<Image> ();
 			l.color -= new Color (0, 0, 0, 0.03F);
 
-			a -= 0.03F;
+			buttonAlpha -= 0.03F;
 			yield return null;//無いと固まる
 		}
 	}
 
 	private IEnumerator FadeIn(){
-		while(   b > 0.01 ){
+		while(   panelAlpha > 0.01 ){
 			var i = Panel.GetComponent<Image> ();
 			i.color -= new Color (0, 0, 0, 0.08F);
-				b -= 0.08F;
+				panelAlpha -= 0.08F;
 			yield return null;//無いと固まる
 		}
 	}
 
 	/// <summary>
-	/// The scene loads once b passes 0.89, before the panel is opaque. From 0 that happens on the
-	/// 23rd frame, at b ≈ 0.92.
+	/// The scene loads once panelAlpha passes 0.89, before the panel is opaque. From 0 that happens on the
+	/// 23rd frame, at panelAlpha ≈ 0.92.
 	/// </summary>
 	private IEnumerator NextStageFadeOut(){
 		fadeOut_bool = true;
-		while( b < 1 ){
+		while( panelAlpha < 1 ){
 			var i = Panel.GetComponent<Image> ();
 			i.color += new Color (0, 0, 0, 0.04F);
-			b += 0.04F;
+			panelAlpha += 0.04F;
 			yield return null;//無いと固まる
 		}
 	}
