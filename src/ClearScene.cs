@@ -77,8 +77,7 @@ public class ClearScene : MonoBehaviour
     {
         while (this.panelAlpha > 0.01)
         {
-            Image image = this.Panel.GetComponent<Image>();
-            image.color = image.color - new Color(0f, 0f, 0f, 0.01f);
+            this.Panel.GetComponent<Image>().color -= new Color(0f, 0f, 0f, 0.01f);
             this.panelAlpha -= 0.01f;
             yield return null;
         }
@@ -91,8 +90,7 @@ public class ClearScene : MonoBehaviour
 
         while (this.panelAlpha < 1f)
         {
-            Image image = this.Panel.GetComponent<Image>();
-            image.color = image.color + new Color(0f, 0f, 0f, 0.01f);
+            this.Panel.GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.01f);
             this.panelAlpha += 0.01f;
             yield return null;
         }

@@ -61,9 +61,8 @@ public class CreditScene : MonoBehaviour {
     {
         while (this.panelAlpha > 0.01)
         {
-            Image image = this.Panel.GetComponent<Image>();
             // At 0.08 per frame, full alpha clears in about 13 frames.
-            image.color = image.color - new Color(0f, 0f, 0f, 0.08f);
+            this.Panel.GetComponent<Image>().color -= new Color(0f, 0f, 0f, 0.08f);
             this.panelAlpha -= 0.08f;
             yield return null;
         }
@@ -74,8 +73,7 @@ public class CreditScene : MonoBehaviour {
         this.fadeOut_bool = true;
         while (this.panelAlpha < 1f)
         {
-            Image image = this.Panel.GetComponent<Image>();
-            image.color = image.color + new Color(0f, 0f, 0f, 0.04f);
+            this.Panel.GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.04f);
             this.panelAlpha += 0.04f;
             yield return null;
         }

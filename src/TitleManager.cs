@@ -235,17 +235,13 @@ public class TitleManager : MonoBehaviour
 	/// </summary>
 	private IEnumerator FadeOut(){
 		while(   buttonAlpha > 0.01 ){
-			var i = AppButton.GetComponent<Image> ();
-			i.color -= new Color (0, 0, 0, 0.03F);
+			AppButton.GetComponent<Image> ().color -= new Color (0, 0, 0, 0.03F);
 
-			var j = CreditButton.GetComponent<Image> ();
-			j.color -= new Color (0, 0, 0, 0.03F);
+			CreditButton.GetComponent<Image> ().color -= new Color (0, 0, 0, 0.03F);
 
-			var k = MenuButton.GetComponent<Image> ();
-			k.color -= new Color (0, 0, 0, 0.03F);
+			MenuButton.GetComponent<Image> ().color -= new Color (0, 0, 0, 0.03F);
 
-			var l = StartButton.GetComponent<Image> ();
-			l.color -= new Color (0, 0, 0, 0.03F);
+			StartButton.GetComponent<Image> ().color -= new Color (0, 0, 0, 0.03F);
 
 			buttonAlpha -= 0.03F;
 			yield return null;//無いと固まる
@@ -254,8 +250,7 @@ public class TitleManager : MonoBehaviour
 
 	private IEnumerator FadeIn(){
 		while(   panelAlpha > 0.01 ){
-			var i = Panel.GetComponent<Image> ();
-			i.color -= new Color (0, 0, 0, 0.08F);
+			Panel.GetComponent<Image> ().color -= new Color (0, 0, 0, 0.08F);
 				panelAlpha -= 0.08F;
 			yield return null;//無いと固まる
 		}
@@ -268,8 +263,7 @@ public class TitleManager : MonoBehaviour
 	private IEnumerator NextStageFadeOut(){
 		fadeOut_bool = true;
 		while( panelAlpha < 1 ){
-			var i = Panel.GetComponent<Image> ();
-			i.color += new Color (0, 0, 0, 0.04F);
+			Panel.GetComponent<Image> ().color += new Color (0, 0, 0, 0.04F);
 			panelAlpha += 0.04F;
 			yield return null;//無いと固まる
 		}
