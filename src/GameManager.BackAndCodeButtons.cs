@@ -217,11 +217,11 @@ public partial class GameManager : MonoBehaviour {
 		}
 		// Odd sprite indices (1,3,5,7,9) are each slider's state-1 image, and even indices are
 		// state 0.
-		buttonSlider[0].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[1] as Sprite;
-		buttonSlider[1].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[3] as Sprite;
-		buttonSlider[2].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[5] as Sprite;
-		buttonSlider[3].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[7] as Sprite;
-		buttonSlider[4].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[9] as Sprite;
+		buttonSlider[0].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[1];
+		buttonSlider[1].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[3];
+		buttonSlider[2].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[5];
+		buttonSlider[3].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[7];
+		buttonSlider[4].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture[9];
 		kakudai_number_int = 0;
 		rain_anime.SetActive(false);
 		image_gaku.SetActive(false);
@@ -365,42 +365,42 @@ public partial class GameManager : MonoBehaviour {
 		if (buttonNo == 0) {
 			if (sliderColor [0] == 0) {
 				sliderColor [0] = 1;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [1] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [1];
 			} else {
 				sliderColor [0] = 0;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [0] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [0];
 			}
 		} else if (buttonNo == 1) {
 			if (sliderColor [1] == 0) {
 				sliderColor [1] = 1;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [3] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [3];
 			} else {
 				sliderColor [1] = 0;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [2] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [2];
 			}
 		} else if (buttonNo == 2) {
 			if (sliderColor [2] == 0) {
 				sliderColor [2] = 1;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [5] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [5];
 			} else {
 				sliderColor [2] = 0;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [4] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [4];
 			}
 		} else if (buttonNo == 3) {
 			if (sliderColor [3] == 0) {
 				sliderColor [3] = 1;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [7] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [7];
 			} else {
 				sliderColor [3] = 0;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [6] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [6];
 			}
 		} else if (buttonNo == 4) {
 			if (sliderColor [4] == 0) {
 				sliderColor [4] = 1;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [9] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [9];
 			} else {
 				sliderColor [4] = 0;
-				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [8] as Sprite;
+				buttonSlider [buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [8];
 			}
 		}
 		if(sliderColor[0] == 0 && sliderColor[1] == 1 && sliderColor[2] == 1 && sliderColor[3] == 0 && sliderColor[4] == 1){
@@ -424,11 +424,11 @@ public partial class GameManager : MonoBehaviour {
 		sliderColor [2] = 1;
 		sliderColor [3] = 1;
 		sliderColor [4] = 1;
-		buttonSlider [0].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [1] as Sprite;
-		buttonSlider [1].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [3] as Sprite;
-		buttonSlider [2].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [5] as Sprite;
-		buttonSlider [3].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [7] as Sprite;
-		buttonSlider [4].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [9] as Sprite;
+		buttonSlider [0].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [1];
+		buttonSlider [1].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [3];
+		buttonSlider [2].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [5];
+		buttonSlider [3].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [7];
+		buttonSlider [4].GetComponent<UnityEngine.UI.Image>().sprite = buttonSliderPicture [9];
 		if (sound_bool == true)	AS.PlayOneShot(answer);
 			button_cat_open.SetActive (true);
 		bird_open_int = 1;
@@ -466,7 +466,7 @@ public partial class GameManager : MonoBehaviour {
 		if(buttonColor[buttonNo] > 3){
 			buttonColor[buttonNo] = 0;
 		}
-		buttonLamp[buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[buttonNo]] as Sprite;
+		buttonLamp[buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[buttonNo]];
 		if(buttonColor[0] == 2 && buttonColor[1] ==1 && buttonColor[2] ==3 && buttonColor[3] ==2 && buttonColor[4] ==1 && buttonColor[5] ==3){
 			Invoke ("color_hikidasi", 0.5f);
 			touch_bool = false;
@@ -481,12 +481,12 @@ public partial class GameManager : MonoBehaviour {
 		for(int i = 0;i < 6;i++){
 			buttonColor[i] = 0;
 		}
-		buttonLamp[0].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[0]] as Sprite;
-		buttonLamp[1].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[1]] as Sprite;
-		buttonLamp[2].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[2]] as Sprite;
-		buttonLamp[3].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[3]] as Sprite;
-		buttonLamp[4].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[4]] as Sprite;
-		buttonLamp[5].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[5]] as Sprite;
+		buttonLamp[0].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[0]];
+		buttonLamp[1].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[1]];
+		buttonLamp[2].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[2]];
+		buttonLamp[3].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[3]];
+		buttonLamp[4].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[4]];
+		buttonLamp[5].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[5]];
 		Invoke ("touchBool_on", 0.3f);
 		button_cat_open.SetActive (true);
 		cat_open_int = 1;
@@ -578,7 +578,7 @@ public partial class GameManager : MonoBehaviour {
 		if (taneNumber[buttonNo] > 9) {
 			taneNumber[buttonNo]= 0;
 		}
-		Button_tane_P[buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonRight_tanePicture[taneNumber[buttonNo]] as Sprite;
+		Button_tane_P[buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonRight_tanePicture[taneNumber[buttonNo]];
 		if (taneNumber [0] == 1 && taneNumber [1] == 6 && taneNumber [2] == 3 && taneNumber [3] == 2) {
 			Invoke("touchBool_on", 0.3f);
 			if (sound_bool == true)	AS.PlayOneShot(answer);
@@ -614,7 +614,7 @@ public partial class GameManager : MonoBehaviour {
 		if(btn_ue_Number[buttonNo] > 5){
 			btn_ue_Number[buttonNo] = 0;
 		}
-		btn_door_color_ue[buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = button_door_ue[btn_ue_Number[buttonNo]] as Sprite;
+		btn_door_color_ue[buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = button_door_ue[btn_ue_Number[buttonNo]];
 		// The same code check is used in both row handlers, so whichever press completes 0,3,4 /
 		// 2,5,0 opens the door. Keep the two checks identical.
 		if(btn_ue_Number[0] ==0 && btn_ue_Number[1] ==3 && btn_ue_Number[2] ==4 && btn_sita_Number[0] ==2 && btn_sita_Number[1] ==5 && btn_sita_Number[2] ==0){
@@ -660,7 +660,7 @@ public partial class GameManager : MonoBehaviour {
 		if(btn_sita_Number[buttonNo] > 7){
 			btn_sita_Number[buttonNo] = 0;
 		}
-		btn_door_color[buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = button_door_sita[btn_sita_Number[buttonNo]] as Sprite;
+		btn_door_color[buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = button_door_sita[btn_sita_Number[buttonNo]];
 		if(btn_ue_Number[0] ==0 && btn_ue_Number[1] ==3 && btn_ue_Number[2] ==4 && btn_sita_Number[0] ==2 && btn_sita_Number[1] ==5 && btn_sita_Number[2] ==0){
 			button_door_open_int = 1;
 			PlayerPrefs.SetInt ("button_door_open_int", button_door_open_int);

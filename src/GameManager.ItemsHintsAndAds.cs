@@ -590,11 +590,11 @@ public partial class GameManager : MonoBehaviour {
         /// </summary>
         private void gousei_light_1(){//照明くっつけて」
             Invoke("gousei_light_2",1f);
-            ItemEnlargement.GetComponent<Image>().sprite = Resources.Load<Sprite>("Images/item/light_1") as Sprite;
+            ItemEnlargement.GetComponent<Image>().sprite = Resources.Load<Sprite>("Images/item/light_1");
         }
         private void gousei_light_2(){
             Invoke("gousei_light_3",1f);
-            ItemEnlargement.GetComponent<Image>().sprite = Resources.Load<Sprite>("Images/item/light_2") as Sprite;
+            ItemEnlargement.GetComponent<Image>().sprite = Resources.Load<Sprite>("Images/item/light_2");
         }
         private void gousei_light_3(){//くっつけ終わった」
 
@@ -626,11 +626,11 @@ public partial class GameManager : MonoBehaviour {
         /// </summary>
         private void bunri_light_1(){//照明外す」の。。。
             Invoke("bunri_light_2",1f);
-            ItemEnlargement.GetComponent<Image>().sprite = Resources.Load<Sprite>("Images/item/light_2") as Sprite;
+            ItemEnlargement.GetComponent<Image>().sprite = Resources.Load<Sprite>("Images/item/light_2");
         }
         private void bunri_light_2(){
             Invoke("bunri_light_3",1f);
-            ItemEnlargement.GetComponent<Image>().sprite = Resources.Load<Sprite>("Images/item/light_1") as Sprite;
+            ItemEnlargement.GetComponent<Image>().sprite = Resources.Load<Sprite>("Images/item/light_1");
         }
         private void bunri_light_3(){//。。。外し終わった」
 
