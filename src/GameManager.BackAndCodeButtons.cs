@@ -309,22 +309,22 @@ public partial class GameManager : MonoBehaviour {
 			anime_cat_eat.SetActive(true);
 		}
 		switch(wallNo){
-		case 1:
+		case WALL_FRONT:
 			panelWalls.transform.localPosition = new Vector3(0,0,0);
 			AS_2.volume = 0.2f;
 			AS_3.volume = 0.2f;
 			break;
-		case 2:
+		case WALL_RIGHT:
 			panelWalls.transform.localPosition = new Vector3(-1000,0,0);
 			AS_2.volume = 0.2f;
 			AS_3.volume = 0.4f;
 			break;
-		case 3:
+		case WALL_BACK:
 			panelWalls.transform.localPosition = new Vector3(-2000,0,0);
 			AS_2.volume = 0.4f;
 			AS_3.volume = 0.2f;
 			break;
-		case 4:
+		case WALL_LEFT:
 			panelWalls.transform.localPosition = new Vector3(-3000,0,0);
 			AS_2.volume = 0.2f;
 			AS_3.volume = 0.2f;
@@ -463,11 +463,11 @@ public partial class GameManager : MonoBehaviour {
 			return;
 		if (sound_bool == true)	AS.PlayOneShot(pi);
 		buttonColor[buttonNo] ++;
-		if(buttonColor[buttonNo] > 3){
-			buttonColor[buttonNo] = 0;
+		if(buttonColor[buttonNo] > COLOR_BLUE){
+			buttonColor[buttonNo] = COLOR_WHITE;
 		}
 		buttonLamp[buttonNo].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[buttonNo]];
-		if(buttonColor[0] == 2 && buttonColor[1] ==1 && buttonColor[2] ==3 && buttonColor[3] ==2 && buttonColor[4] ==1 && buttonColor[5] ==3){
+		if(buttonColor[0] == COLOR_YELLOW && buttonColor[1] ==COLOR_RED && buttonColor[2] ==COLOR_BLUE && buttonColor[3] ==COLOR_YELLOW && buttonColor[4] ==COLOR_RED && buttonColor[5] ==COLOR_BLUE){
 			Invoke ("color_hikidasi", 0.5f);
 			touch_bool = false;
 		}
@@ -479,7 +479,7 @@ public partial class GameManager : MonoBehaviour {
 	void color_hikidasi(){
 		if (sound_bool == true)	AS.PlayOneShot(answer);
 		for(int i = 0;i < 6;i++){
-			buttonColor[i] = 0;
+			buttonColor[i] = COLOR_WHITE;
 		}
 		buttonLamp[0].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[0]];
 		buttonLamp[1].GetComponent<UnityEngine.UI.Image>().sprite = buttonPicture[buttonColor[1]];

@@ -101,9 +101,9 @@ public partial class GameManager : MonoBehaviour
 		Invoke("touchBool_on",0.2f);
 		// Walls are numbered 1 to 4 and wrap, so right from 4 goes to 1.
 		wallNo++;
-		if (wallNo > 4)
+		if (wallNo > WALL_LEFT)
 		{
-			wallNo = 1;
+			wallNo = WALL_FRONT;
 		}
 		DisplayWall();
 	}
@@ -121,9 +121,9 @@ public partial class GameManager : MonoBehaviour
 		Invoke("touchBool_on",0.2f);
 		// Left from 1 wraps to 4.
 		wallNo--;
-		if(wallNo < 1)
+		if(wallNo < WALL_FRONT)
 		{
-			wallNo = 4;
+			wallNo = WALL_LEFT;
 		}
 		DisplayWall();
 	}

@@ -48,15 +48,15 @@ public partial class GameManager : MonoBehaviour
             AS_2 = sound_as_2.GetComponent<AudioSource>();
             AS_3 = sound_as_3.GetComponent<AudioSource>();
 
-            wallNo = 1;
+            wallNo = WALL_FRONT;
             ImageEnlargement.GetComponent<Image>().enabled = false;
 
-            buttonColor[0] = 0;
-            buttonColor[1] = 0;
-            buttonColor[2] = 0;
-            buttonColor[3] = 0;
-            buttonColor[4] = 0;
-            buttonColor[5] = 0;
+            buttonColor[0] = COLOR_WHITE;
+            buttonColor[1] = COLOR_WHITE;
+            buttonColor[2] = COLOR_WHITE;
+            buttonColor[3] = COLOR_WHITE;
+            buttonColor[4] = COLOR_WHITE;
+            buttonColor[5] = COLOR_WHITE;
 
             //かごの鍵は最初は開いていない
             cat_open_int = 0;
@@ -207,19 +207,19 @@ public partial class GameManager : MonoBehaviour
 
             // On restore, fields without a saved key get the same resets as a new game. Keys that
             // are missing read as 0, which matches most new-game defaults.
-            wallNo = 1;
+            wallNo = WALL_FRONT;
             ImageEnlargement.GetComponent<Image>().enabled = false;
             kakudai_number_int = 0;
             Image_window.GetComponent<UnityEngine.UI.Image>().color = new Color(255, 255, 255, 0);
             Image_window2.GetComponent<UnityEngine.UI.Image>().color = new Color(255, 255, 255, 0);
             touch_bool = false;
 
-            buttonColor[0] = 0;
-            buttonColor[1] = 0;
-            buttonColor[2] = 0;
-            buttonColor[3] = 0;
-            buttonColor[4] = 0;
-            buttonColor[5] = 0;
+            buttonColor[0] = COLOR_WHITE;
+            buttonColor[1] = COLOR_WHITE;
+            buttonColor[2] = COLOR_WHITE;
+            buttonColor[3] = COLOR_WHITE;
+            buttonColor[4] = COLOR_WHITE;
+            buttonColor[5] = COLOR_WHITE;
 
             //スライダー
             sliderColor[0] = 1;
