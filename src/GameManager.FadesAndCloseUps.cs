@@ -12,16 +12,16 @@ public partial class GameManager : MonoBehaviour
 	{
 		
 
-		// The fade value fadeAlpha doubles as a trigger: once a fade-in pushes it past 0.9, this loads the
-		// title scene unless the home button flag says the fade was for something else. It is
-		// checked every frame for as long as the condition holds.
+		// The fade value fadeAlpha doubles as a trigger: once a fade-in pushes it past 0.9, this
+		// loads the title scene unless the home button flag says the fade was for something else.
+		// It is checked every frame for as long as the condition holds.
 		if(fadeAlpha>0.9 && touch_homeBtn==false)
 		{
 			SceneManager.LoadScene("TitleScene"); 
 					}
 
-		// clearFadeAlpha only rises inside Clear_FadeOut, so the clear scene loads only after that fade has
-		// gone about 91 frames (0.01 per frame past 0.9) and clear_bool is set.
+		// clearFadeAlpha only rises inside Clear_FadeOut, so the clear scene loads only after that
+		// fade has gone about 91 frames (0.01 per frame past 0.9) and clear_bool is set.
 		if(clearFadeAlpha>0.9 && clear_bool)
 		{
 			SceneManager.LoadScene("ClearScene");
@@ -38,9 +38,9 @@ public partial class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Lowers the fade panel's alpha by 0.08 a frame and keeps fadeAlpha in step with it. Starting from 1
-	/// that takes 13 frames (1 - 12*0.08 = 0.04 is still above 0.01), so fadeAlpha ends slightly below
-	/// zero.
+	/// Lowers the fade panel's alpha by 0.08 a frame and keeps fadeAlpha in step with it. Starting
+	/// from 1 that takes 13 frames (1 - 12*0.08 = 0.04 is still above 0.01), so fadeAlpha ends
+	/// slightly below zero.
 	/// </summary>
 	IEnumerator StageFadeOut()
 	{

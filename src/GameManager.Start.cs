@@ -193,8 +193,8 @@ public partial class GameManager : MonoBehaviour
             fadeAlpha = Panel_Fade.GetComponent<Image>().color.a;
             //フェードの呼び出し。
             StartCoroutine(StageFadeOut());
-            // Both coroutines start only after fadeAlpha has been read from the fade panel. The fade
-            // therefore begins from the panel's current alpha.
+            // Both coroutines start only after fadeAlpha has been read from the fade panel. The
+            // fade therefore begins from the panel's current alpha.
             StartCoroutine(startWaitCoroutine());
         }
         else

@@ -266,7 +266,8 @@ public partial class GameManager : MonoBehaviour {
 	//お困り時のヒント出現までの時間
 	float fadeAlpha;
 	/// <summary>
-	/// Both fadeAlpha and clearFadeAlpha start at 0 because they are float fields with no initializer.
+	/// Both fadeAlpha and clearFadeAlpha start at 0 because they are float fields with no
+	/// initializer.
 	/// </summary>
 	float clearFadeAlpha;
 	public GameObject Panel_Fade;

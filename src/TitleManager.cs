@@ -11,8 +11,8 @@ public class TitleManager : MonoBehaviour
 
 	private float buttonAlpha;
 	/// <summary>
-	/// buttonAlpha and panelAlpha track the alpha of AppButton and Panel. The fades and Update read these copies, not
-	/// the image colors.
+	/// buttonAlpha and panelAlpha track the alpha of AppButton and Panel. The fades and Update read
+	/// these copies, not the image colors.
 	/// </summary>
 	private float panelAlpha;
 
@@ -83,8 +83,8 @@ public class TitleManager : MonoBehaviour
 	// Update is called once per frame
 	private void Update ()
 	{
-		// The scene loads once panelAlpha passes 0.89 after a fade-out has started. A stageSelect_int of 1
-		// loads GameScene and 2 loads CreditScene.
+		// The scene loads once panelAlpha passes 0.89 after a fade-out has started. A
+		// stageSelect_int of 1 loads GameScene and 2 loads CreditScene.
 		if (panelAlpha > 0.89 && fadeOut_bool == true) {
 			if (stageSelect_int == 1) {
 				SceneManager.LoadScene ("GameScene");
@@ -93,8 +93,8 @@ public class TitleManager : MonoBehaviour
 			}
 		}
 
-		// Input unlocks when FadeIn drives panelAlpha below 0.01. From alpha 1, at 0.08 per frame, that
-		// takes 13 frames.
+		// Input unlocks when FadeIn drives panelAlpha below 0.01. From alpha 1, at 0.08 per frame,
+		// that takes 13 frames.
 		if (panelAlpha < 0.01 && fadeIn_bool == true) {
 			fadeIn_bool = false;
 			touch_bool = true;
@@ -257,8 +257,8 @@ public class TitleManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The scene loads once panelAlpha passes 0.89, before the panel is opaque. From 0 that happens on the
-	/// 23rd frame, at panelAlpha ≈ 0.92.
+	/// The scene loads once panelAlpha passes 0.89, before the panel is opaque. From 0 that happens
+	/// on the 23rd frame, at panelAlpha ≈ 0.92.
 	/// </summary>
 	private IEnumerator NextStageFadeOut(){
 		fadeOut_bool = true;
